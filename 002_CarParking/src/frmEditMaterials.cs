@@ -42,7 +42,7 @@ namespace CarParking
             // callback registration.
             if (result == 0)//修改成功
             {
-                MessageBox.Show("修改物品成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Text + "成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Close();
             }
             else
@@ -63,7 +63,7 @@ namespace CarParking
                 else if (result < sdkError.sdkErrString.Length)
                     errorString = sdkError.sdkErrString[result];
 
-                MessageBox.Show("修改物品失败！错误原因:" + errorString, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Text + "失败！错误原因:" + errorString, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
         /// <summary>
@@ -503,16 +503,24 @@ namespace CarParking
             // A non-zero return is shown from sdkErrString with the button left enabled. Success
             // disables the button until the callback result reaches addMaterialReslut, which
             // re-enables it on failure.
-            ret = Bt31ClientSDK.Bt31ClientSDK_EditMaterial(this.material.Id, m);//修改物品
+            ret = SendMaterial(m);//修改物品
             if (ret != (int)CarParkingDefine.ECARPARKING_RESULT.ECARPARKING_SUCCESSED)
             {
                 string errorString = "未知错误";
                 if (ret < sdkError.sdkErrString.Length)
                     errorString = sdkError.sdkErrString[ret];
-                MessageBox.Show("修改物品失败！错误原因:" + errorString, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(Text + "失败！错误原因:" + errorString, "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             this.btnOK.Enabled = false;
+        }
+
+        /// <summary>
+        /// Sends the item to the device; its result comes back through addMaterialCallBack.
+        /// </summary>
+        protected virtual int SendMaterial(Bt31ClientSDK.BT31CLIENTSDK_MATERIAL m)
+        {
+            return Bt31ClientSDK.Bt31ClientSDK_EditMaterial(this.material.Id, m);
         }
 
         private void frmAddReader_FormClosing(object sender, FormClosingEventArgs e)

@@ -1,0 +1,71 @@
+namespace CarParking
+{
+    partial class frmSelectCategory
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lstCategory = new System.Windows.Forms.CheckedListBox();
+            this.btnOK = new System.Windows.Forms.Button();
+            this.btnCancle = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lstCategory
+            // 
+            this.lstCategory.CheckOnClick = true;
+            this.lstCategory.Location = new System.Drawing.Point(12, 12);
+            this.lstCategory.Name = "lstCategory";
+            this.lstCategory.Size = new System.Drawing.Size(300, 280);
+            this.lstCategory.TabIndex = 0;
+            // 
+            // btnOK
+            // 
+            this.btnOK.Location = new System.Drawing.Point(60, 305);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(90, 30);
+            this.btnOK.TabIndex = 1;
+            this.btnOK.Text = "确认";
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
+            // 
+            // btnCancle
+            // 
+            this.btnCancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancle.Location = new System.Drawing.Point(175, 305);
+            this.btnCancle.Name = "btnCancle";
+            this.btnCancle.Size = new System.Drawing.Size(90, 30);
+            this.btnCancle.TabIndex = 2;
+            this.btnCancle.Text = "取消";
+            // 
+            // frmSelectCategory
+            // 
+            this.AcceptButton = this.btnOK;
+            this.CancelButton = this.btnCancle;
+            this.ClientSize = new System.Drawing.Size(324, 350);
+            this.Controls.Add(this.lstCategory);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancle);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmSelectCategory";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "选择物品类目";
+            this.Load += new System.EventHandler(this.frmSelectCategory_Load);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.CheckedListBox lstCategory;
+        private System.Windows.Forms.Button btnOK;
+        private System.Windows.Forms.Button btnCancle;
+    }
+}
