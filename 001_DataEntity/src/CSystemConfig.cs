@@ -2,8 +2,8 @@
  * Keeps the application's settings in an INI file and appends timestamped lines to a log. An
  * instance fixes the INI path at construction. InitParam then fills the properties with defaults
  * and overrides them with any values found in the file, and each Write method saves one setting
- * straight away through the Windows profile functions. Separately, the static ReadValue and Write
- * methods parse and rewrite any INI file as text with regular expressions. They share the static
+ * straight away. The static ReadValue and Write methods, which the instance methods use too,
+ * parse and rewrite any INI file as text with regular expressions. They share the static
  * Encoding, which GetText may switch to GBK.
  */
 using System;
@@ -219,11 +219,15 @@ namespace DataEntity
             BillShow1 = 0;
             BillShow2 = 0;
             BillShow3 = 0;
-            // The profile functions do not create folders, so the Config folder is made here;
-            // instance Write calls made before InitParam rely on the folder already existing.
+            // Write needs the file, so the Config folder and an empty file are made here;
+            // instance Write calls made before InitParam rely on the file already existing.
             if (!Directory.Exists(strIniFileDir))               //如果不存在目录，则直接创建目录
             {
                 Directory.CreateDirectory(strIniFileDir);
+            }
+            if (!File.Exists(strIniFilePath))
+            {
+                File.WriteAllText(strIniFilePath, "");
             }
             // One buffer is reused for every read and each call overwrites it; passing 255 leaves
             // room for the terminating null in the 256-character capacity.
@@ -285,7 +289,7 @@ namespace DataEntity
             }
 
 
-            // GetPrivateProfileInt returns the default 0 when the key is absent, so both settings
+            // GetIniInt returns the default 0 when the key is absent, so both settings
             // fall back to 0 rather than keeping earlier values.
             CallMode = GetIniInt(IniParam_Session, InitParm_CallSet, 0);
             CallMinutes = GetIniInt(IniParam_Session, InitParm_CallMinutes, 0);
@@ -331,8 +335,8 @@ namespace DataEntity
         }
 
         /// <summary>
-        /// Mode and minutes go through WriteIniInt, which stores the decimal text that
-        /// GetPrivateProfileInt reads back.
+        /// Mode and minutes go through WriteIniInt, which stores the decimal text that GetIniInt
+        /// reads back.
         /// </summary>
         public void WriteCallSet()
         {
@@ -423,9 +427,8 @@ namespace DataEntity
                 match = keyContent;
             }
 
-            // Lines are split on CRLF only, so a file using bare LF line ends is treated as one
-            // long line.
-            string[] allLines = match.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+            // Lines are split on CRLF or LF, the line end Write uses on this system.
+            string[] allLines = match.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                 foreach (string line in allLines)
                 {
                     // Any line containing an opening bracket is skipped, including a key line
@@ -509,7 +512,7 @@ namespace DataEntity
                     // [section], dropping any spaces inside the brackets.
                     Match matchBlock = matchSection[0];
                     string valueContent = matchBlock.Groups["valueContent"].Value;
-                    string[] allLines = valueContent.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                    string[] allLines = valueContent.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
 
                     sbBlockContent.AppendLine(string.Format("[{0}]", section));
                     foreach (string line in allLines)
@@ -574,7 +577,7 @@ namespace DataEntity
                 if (sectionMatches.Count > 0)
                 {
                     existsSectionContent = sectionMatches[0].Index > 0 ? keyContent.Substring(0, sectionMatches[0].Index) : "";
-                    string[] allLines = existsSectionContent.Split(new string[] { "\r\n" }, StringSplitOptions.None);
+                    string[] allLines = existsSectionContent.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                     foreach (string line in allLines)
                     {
                         if (!string.IsNullOrEmpty(line) && line != "\r\n" && line.IndexOf("[") == -1)
@@ -641,10 +644,13 @@ namespace DataEntity
        /// <returns>结果状态</returns>
         public bool GetIniString(string section, string key, string strDefault, System.Text.StringBuilder retVal, int size)
         {
-            // The Win32 reader returns the number of characters copied. An absent key with an
-            // empty default copies nothing and yields false, and retVal then holds the default.
-            long iRet = GetPrivateProfileString(section, key, strDefault, retVal, size, strIniFilePath);
-            return iRet >= 1;
+            // Read through ReadValue, as the profile functions are Windows only. An absent key
+            // with an empty default yields false, and retVal then holds the default.
+            string comments = string.Empty;
+            string value = File.Exists(strIniFilePath) ? ReadValue(strIniFilePath, key, section, ref comments) : "";
+            retVal.Length = 0;
+            retVal.Append(value.Length > 0 ? value : strDefault, 0, Math.Min(size - 1, value.Length > 0 ? value.Length : strDefault.Length));
+            return retVal.Length >= 1;
         }
 
        /// <summary>
@@ -656,8 +662,10 @@ namespace DataEntity
        /// <returns>返回指定的INI文件中的值</returns>
        public int GetIniInt(string section, string key, int nDefault)
         {
-            // Returns nDefault when the key is absent.
-            return GetPrivateProfileInt(section, key, nDefault, strIniFilePath);
+            // Returns nDefault when the key is absent or not a number.
+            System.Text.StringBuilder temp = new System.Text.StringBuilder(256);
+            int value;
+            return GetIniString(section, key, "", temp, 255) && int.TryParse(temp.ToString().Trim(), out value) ? value : nDefault;
         }
 
        /// <summary>
@@ -669,9 +677,9 @@ namespace DataEntity
        /// <returns></returns>
         public bool WriteIniString(string section, string key, string val)
         {
-            // The Win32 writer returns zero on failure, so any nonzero result counts as success.
-            long iRet = WritePrivateProfileString(section, key, val, strIniFilePath);
-            return iRet == 0 ? false : true;
+            // Written through Write, which needs the file that InitParam creates.
+            Write(strIniFilePath, section, key, val, null);
+            return true;
         }
 
       /// <summary>

@@ -494,18 +494,14 @@ namespace CarParking
             // 
             // dataGridViewLinkColumn1
             // 
-            this.dataGridViewLinkColumn1.ActiveLinkColor = System.Drawing.Color.Black;
             this.dataGridViewLinkColumn1.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             this.dataGridViewLinkColumn1.DataPropertyName = "Name";
             this.dataGridViewLinkColumn1.HeaderText = "名称";
-            this.dataGridViewLinkColumn1.LinkBehavior = System.Windows.Forms.LinkBehavior.HoverUnderline;
-            this.dataGridViewLinkColumn1.LinkColor = System.Drawing.Color.Black;
             this.dataGridViewLinkColumn1.MinimumWidth = 100;
             this.dataGridViewLinkColumn1.Name = "dataGridViewLinkColumn1";
             this.dataGridViewLinkColumn1.ReadOnly = true;
             this.dataGridViewLinkColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.dataGridViewLinkColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
-            this.dataGridViewLinkColumn1.VisitedLinkColor = System.Drawing.Color.Black;
             // 
             // dataGridViewTextBoxColumn2
             // 

@@ -576,12 +576,6 @@ namespace CarParking
                 }
                 int iPos = 0;
                 //文件头
-                byData[0] = (Byte)'D';
-                byData[1] = (Byte)'S';
-                byData[2] = (Byte)'B';
-                byData[3] = (Byte)'R';
-                byData[4] = (Byte)'D';
-                byData[5] = (Byte)'B';
                 if (byData[0] != (Byte)'D'
                     || byData[1] != (Byte)'S'
                     || byData[2] != (Byte)'B'
