@@ -310,7 +310,7 @@ namespace CarParking
                         break;
                     m.barCode[i] = codeByte[i];
                 }
-            m.count = 0;
+            m.count = this.material.Num;
             m.catetoryMask = 0;//物品分类
             m.unit = (byte)comboBox1.SelectedIndex;//物品单位
             // This local string array shadows the selectCategory field. The mask is rebuilt from
