@@ -97,7 +97,7 @@ public class GoodsChangeTests
             rows = Ui.Get<ListView>(form, "lvDetail").Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToArray();
             form.Close();
         };
-        Ui.Call(f, "dgvUserList_CellContentClick_1", null, new DataGridViewCellEventArgs(2, 0));
+        Ui.Click(f, 2, 0, 8);
         Assert.Contains("物品名称=钳子", rows);
         Assert.Contains("当前库存=7", rows);
         Assert.Contains("产地=上海", rows);
@@ -140,6 +140,8 @@ public class GoodsChangeTests
         Assert.True(Ui.Pump(() => t.IsDisposed));
         Assert.Equal("出入库成功！", Ui.Messages[1]);
         Assert.Equal(7, Device.Get(0).count);
+        Assert.True(Ui.Pump(() => Ui.Get<bool>(f, "m_allMaterialOk")));
+        Assert.Equal(7, Ui.Get<SortableBindingList<Materials>>(f, "materialListAll").Single().Num);
         f.Close();
     }
 

@@ -62,21 +62,26 @@ public class GoodsListTests
     public void SortByHeaderAndCheckAllRowsFromHeaderBox()
     {
         Device.Reset("五金");
-        Device.Add(Device.Goods("b", 1), Device.Goods("a", 1), Device.Goods("c", 1));
+        Device.Add(Device.Goods("b", 1), Device.Goods("a", 1), Device.Goods("c", 1), Device.Goods("d", 1));
         FrmMaterial f = Ui.OpenList(-1);
         SortableBindingList<Materials> cache = Ui.Get<SortableBindingList<Materials>>(f, "materialListAll");
-        Assert.Equal(new[] { "a", "b", "c" }, cache.Select(m => m.Name));
-        Assert.Equal(1, f.sordList("name", SortOrder.Descending));
-        Assert.Equal(new[] { "c", "b", "a" }, cache.Select(m => m.Name));
+        Assert.Equal(new[] { "a", "b", "c", "d" }, cache.Select(m => m.Name));
+        Ui.Click(f, 2, -1);
 
         DataGridView grid = Ui.Get<DataGridView>(f, "dgvUserList");
-        DataGridViewCheckBoxHeaderCell header = (DataGridViewCheckBoxHeaderCell)grid.Columns[0].HeaderCell;
-        typeof(DataGridViewCheckBoxHeaderCell).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-            .Invoke(header, new object[] { new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
-        Ui.Call(f, "dgvUserList_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
+        Ui.Click(f, 0, -1);
         Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("True", r.Cells[0].Value.ToString()));
         Assert.True(Ui.Get<Button>(f, "btnDel").Enabled);
         Assert.False(Ui.Get<Button>(f, "btnEdit").Enabled);
+        Ui.Check(f, 1);
+        Ui.Check(f, 2);
+        Ui.Check(f, 3);
+        Assert.True(Ui.Get<Button>(f, "btnOutIn").Enabled);
+        Ui.Click(f, 0, -1);
+        Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("False", r.Cells[0].Value.ToString()));
+        Assert.False(Ui.Get<Button>(f, "btnDel").Enabled);
+        Ui.Click(f, 2, -1);
+        Assert.Equal(new[] { "d", "c", "b", "a" }, cache.Select(m => m.Name));
         f.Close();
     }
 

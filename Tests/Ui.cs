@@ -91,9 +91,25 @@ static class Ui
         return f;
     }
 
+    /// <summary>
+    /// Clicks a cell of the goods list (row -1 is the header) the way the window system does: a
+    /// left press and release through the grid's WndProc, at the cell's middle or at dx from its
+    /// left edge.
+    /// </summary>
+    public static void Click(FrmMaterial f, int column, int row, int dx = -1)
+    {
+        DataGridView grid = Get<DataGridView>(f, "dgvUserList");
+        System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(column, row, false);
+        int x = r.X + (dx < 0 ? r.Width / 2 : dx), y = r.Y + r.Height / 2;
+        MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+        foreach (int msg in new[] { 0x201, 0x202 })
+            wndProc.Invoke(grid, new object[] { Message.Create(grid.Handle, msg, (IntPtr)(msg == 0x201 ? 1 : 0), (IntPtr)((y << 16) | x)) });
+        Application.DoEvents();
+    }
+
     public static void Check(FrmMaterial f, int row)
     {
-        Call(f, "dgvUserList_CellContentClick_1", null, new DataGridViewCellEventArgs(0, row));
+        Click(f, 0, row);
     }
 }
 

@@ -1,6 +1,6 @@
 /*
- * A column header cell with a check box drawn in it: a click toggles the box and raises
- * OnCheckBoxClicked with the new state.
+ * A column header cell with a check box drawn in it: a left click on it toggles the box and
+ * raises OnCheckBoxClicked with the new state.
  */
 using System;
 using System.Drawing;
@@ -19,6 +19,7 @@ namespace CarParking
     public class DataGridViewCheckBoxHeaderCell : DataGridViewColumnHeaderCell
     {
         private bool isChecked;
+        private DataGridView grid;
 
         public event DataGridViewCheckBoxHeaderEventHander OnCheckBoxClicked;
 
@@ -32,15 +33,29 @@ namespace CarParking
             CheckBoxRenderer.DrawCheckBox(graphics, p, isChecked ? CheckBoxState.CheckedNormal : CheckBoxState.UncheckedNormal);
         }
 
-        protected override void OnMouseClick(DataGridViewCellMouseEventArgs e)
+        /// <summary>
+        /// Takes the presses of its grid, since Mono's grid hands header clicks to no header cell.
+        /// The grid raises MouseDown before ColumnHeaderMouseClick, so the rows are set before the
+        /// form counts them; the second press of a double click does not toggle again.
+        /// </summary>
+        protected override void OnDataGridViewChanged()
         {
+            base.OnDataGridViewChanged();
+            if (grid != null) grid.MouseDown -= GridMouseDown;
+            grid = DataGridView;
+            if (grid != null) grid.MouseDown += GridMouseDown;
+        }
+
+        private void GridMouseDown(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = grid.HitTest(e.X, e.Y);
+            if (e.Button != MouseButtons.Left || e.Clicks != 1 || hit.Type != DataGridViewHitTestType.ColumnHeader || hit.ColumnIndex != ColumnIndex) return;
             isChecked = !isChecked;
             if (OnCheckBoxClicked != null)
             {
                 OnCheckBoxClicked(this, new datagridviewCheckboxHeaderEventArgs { CheckedState = isChecked });
             }
-            if (DataGridView != null) DataGridView.InvalidateCell(this);
-            base.OnMouseClick(e);
+            grid.InvalidateCell(this);
         }
     }
 }

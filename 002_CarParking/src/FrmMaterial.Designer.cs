@@ -617,7 +617,7 @@ namespace CarParking
             this.cbSelect.HeaderText = "";
             this.cbSelect.Name = "cbSelect";
             this.cbSelect.Resizable = System.Windows.Forms.DataGridViewTriState.False;
-            this.cbSelect.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.cbSelect.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.cbSelect.TrueValue = "1";
             this.cbSelect.Width = 40;
             // 

@@ -1,7 +1,7 @@
 /*
  * Stock in or out for one goods item: shows it with its current count, takes a quantity and
  * writes the new count to the device with Bt31ClientSDK_EditMaterial. The result comes back
- * through the goods result event, like an edit.
+ * through the goods result event, like an edit; on success the open goods lists load again.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -81,6 +81,8 @@ namespace CarParking
             if (result == 0)
             {
                 MessageBox.Show("出入库成功！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                foreach (Form f in MdiParent.MdiChildren)
+                    if (f is FrmMaterial) ((FrmMaterial)f).update();
                 Close();
                 return;
             }
