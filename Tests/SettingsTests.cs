@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using DataEntity;
 using Xunit;
 
@@ -66,6 +67,16 @@ public class SettingsTests
         Assert.Equal("2", CSystemConfig.ReadValue(file, "j", "A", ref comments));
         Assert.Equal("3", CSystemConfig.ReadValue(file, "k", "B", ref comments));
         Assert.Equal("4", CSystemConfig.ReadValue(file, "n", "C", ref comments));
+
+        // Without a section: keys of a file with no header are kept, and a blank line before
+        // the first header is the only text replaced.
+        File.WriteAllText(file, "a=1\r\nb=2\r\n");
+        CSystemConfig.Write(file, "", "c", "3", null);
+        Assert.Equal(new[] { "1", "2", "3" }, new[] { "a", "b", "c" }.Select(k => CSystemConfig.ReadValue(file, k, "", ref comments)));
+        File.WriteAllText(file, "\r\n[S]\r\nx=1\r\n");
+        CSystemConfig.Write(file, null, "k", "v", null);
+        Assert.Equal("1", CSystemConfig.ReadValue(file, "x", "S", ref comments));
+        Assert.Equal("v", CSystemConfig.ReadValue(file, "k", null, ref comments));
     }
 
     [Fact]

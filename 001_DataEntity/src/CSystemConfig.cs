@@ -20,8 +20,8 @@ namespace DataEntity
     {
         /// <summary>
         /// Shared by every caller of the static text methods. Write saves with it, and GetText
-        /// replaces it with GBK the first time it meets text that is not valid UTF-8; after that,
-        /// all later writes use GBK.
+        /// sets it to the encoding of the file it reads last: GBK for text that is not valid
+        /// UTF-8, else UTF-8.
         /// </summary>
         public static System.Text.Encoding Encoding = System.Text.Encoding.UTF8;
         /// <summary>
@@ -47,7 +47,7 @@ namespace DataEntity
        /// <param name="filePath">INI文件的完整路径和文件名</param>
        /// <returns>执行结果</returns>
        [DllImport("kernel32", CharSet = CharSet.Auto)]
-       private static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
+       private static extern int WritePrivateProfileString(string section, string key, string val, string filePath);
 
        /// <summary>
         /// 读INI文件函数
@@ -60,7 +60,7 @@ namespace DataEntity
        /// <param name="filePath">INI文件的完整路径和文件名</param>
        /// <returns>retVal的实际长度</returns>
        [DllImport("kernel32", CharSet = CharSet.Auto)]
-        private static extern long GetPrivateProfileString(string section, string key, string strDefault, System.Text.StringBuilder retVal, int size, string filePath);
+        private static extern int GetPrivateProfileString(string section, string key, string strDefault, System.Text.StringBuilder retVal, int size, string filePath);
 
        /// <summary>
        /// 读取整形数函数
@@ -356,8 +356,9 @@ namespace DataEntity
         {
             // Reads with the default UTF-8 decoding. A U+FFFD replacement character means some
             // bytes did not decode, so the file is read again as GBK and the shared Encoding is
-            // switched for the rest of the process.
+            // switched to GBK until a UTF-8 file is read.
             string text = File.ReadAllText(file);
+            Encoding = System.Text.Encoding.UTF8;
             if (text.Contains("\uFFFD"))
             {
                 Encoding = Encoding.GetEncoding("GBK");
@@ -492,10 +493,10 @@ namespace DataEntity
             if (!string.IsNullOrEmpty(section))
             {
                 //如果不存在section先构建section
-                string blockRegex = string.Format(@"\[\s*{0}\s*\](?'valueContent'[^\[\]]*)", section);
-                // Unlike ReadValue, this header match is case-sensitive and inserts the section
-                // text into the pattern as given; valueContent runs up to the next bracket.
-                Regex regBlock = new Regex(blockRegex);
+                string blockRegex = string.Format(@"\[\s*{0}\s*\](?'valueContent'[^\[\]]*)", Regex.Escape(section));
+                // Like ReadValue, this header match ignores case and takes the section name as
+                // plain text; valueContent runs up to the next bracket.
+                Regex regBlock = new Regex(blockRegex, RegexOptions.IgnoreCase);
                 MatchCollection matchSection = regBlock.Matches(keyContent);
                 // When there is no such section, the new header and key line are placed before the
                 // old text, so the section ends up first in the file.
@@ -574,9 +575,10 @@ namespace DataEntity
                 string sectionRegex = @"\[\s*(?'section'[^\[\]\s]+)\s*\](?'valueContent'[^\[\]]*)";
                 Regex blockRegex = new Regex(sectionRegex);
                 MatchCollection sectionMatches = blockRegex.Matches(keyContent);
-                if (sectionMatches.Count > 0)
+                // A file with no header at all is handled as one such text.
+                if (sectionMatches.Count > 0 || keyContent.Length > 0)
                 {
-                    existsSectionContent = sectionMatches[0].Index > 0 ? keyContent.Substring(0, sectionMatches[0].Index) : "";
+                    existsSectionContent = sectionMatches.Count == 0 ? keyContent : sectionMatches[0].Index > 0 ? keyContent.Substring(0, sectionMatches[0].Index) : "";
                     string[] allLines = existsSectionContent.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                     foreach (string line in allLines)
                     {
@@ -617,9 +619,9 @@ namespace DataEntity
                         sbBlockContent.AppendLine(string.Format("{0}={1}{2}", key, value, (!string.IsNullOrEmpty(comment) ? ";" + comment : "")));
                     }
                     string newSectionContent = sbBlockContent.ToString();
-                    // When the file starts directly with a header there is no prefix to replace,
-                    // so the rebuilt key lines are put in front of the text.
-                    keyContent = existsSectionContent.Length > 0 ? keyContent.Replace(existsSectionContent, newSectionContent) : newSectionContent + keyContent;
+                    // The rebuilt key lines take the place of the text before the first header, or
+                    // go in front when the file starts directly with a header.
+                    keyContent = newSectionContent + keyContent.Substring(existsSectionContent.Length);
                     sbContent.Append(keyContent);
                 }
                 else
