@@ -1,5 +1,7 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CarParking;
@@ -68,15 +70,69 @@ public class RestoreTests
         Assert.Equal("颜色", frmMaterialDetail.CustomName(0));
         f.Close();
         Assert.Empty(Ui.Messages);
+
+        // No categories and no goods: the restore moves on to the remarks.
+        f = Restore(Backup(new string[0], new string[0]));
+        Assert.True(Ui.Pump(() => Ui.Get<Label>(f, "label1").Text == "还原成功", 20000));
+        Assert.Equal(0, Device.Count());
+        Assert.Null(Device.Category(0));
+        f.Close();
+        Assert.Empty(Ui.Messages);
     }
 
     [Fact]
-    public void FileWithoutBackupHeaderIsRefused()
+    public void EachDeviceAnswerSendsOneItem()
     {
         Device.Reset();
+        FrmProcess f = Restore(Backup(Enumerable.Range(0, 200).Select(i => "类目" + i).ToArray(), new[] { "螺丝", "螺母", "垫片" }));
+        // The device's answers come from here instead of the stand-in.
+        foreach (int code in new[] { 1, 2, 4, 5, 6 }) GlobalVarible.callBack.UnRegCallFunction(code);
+        f.eventSDK_CallBack(6, 0, IntPtr.Zero);
+        Ui.Pump(() => false, 2000);
+        f.eventSDK_CallBack(1, 0, IntPtr.Zero);
+        Assert.True(Ui.Get<int>(f, "m_timeout") < 5);
+        for (int i = 1; i < 200; i++) f.eventSDK_CallBack(1, 0, IntPtr.Zero);
+        Assert.Equal(3, Ui.Get<int>(f, "m_state"));
+
+        // Result 65 moves on by one goods record; after the last one the goods remarks follow.
+        f.eventSDK_CallBack(2, 65, IntPtr.Zero);
+        Assert.Equal(1, Ui.Get<int>(f, "m_index"));
+        f.eventSDK_CallBack(2, 65, IntPtr.Zero);
+        f.eventSDK_CallBack(2, 65, IntPtr.Zero);
+        Assert.Equal(new[] { 4, 0 }, new[] { Ui.Get<int>(f, "m_state"), Ui.Get<int>(f, "m_index") });
+        Assert.Equal("正在还原 92%", Ui.Get<Label>(f, "label1").Text);
+        for (int i = 0; i < 5; i++) f.eventSDK_CallBack(4, 0, IntPtr.Zero);
+        for (int i = 0; i < 3; i++) f.eventSDK_CallBack(5, 0, IntPtr.Zero);
+        Assert.Equal("还原成功", Ui.Get<Label>(f, "label1").Text);
+        f.Close();
+
+        // Without goods nothing is sent after the last category.
+        f = Restore(Backup(new[] { "五金" }, new string[0]));
+        foreach (int code in new[] { 1, 2, 4, 5, 6 }) GlobalVarible.callBack.UnRegCallFunction(code);
+        f.eventSDK_CallBack(6, 0, IntPtr.Zero);
+        f.eventSDK_CallBack(1, 0, IntPtr.Zero);
+        Assert.Equal(3, Ui.Get<int>(f, "m_state"));
+        f.Close();
+        Assert.Empty(Ui.Messages);
+    }
+
+    [Fact]
+    public void FileWithoutBackupHeaderOrCutShortIsRefused()
+    {
+        Device.Reset("五金");
+        Device.Add(Device.Goods("旧物品", 1));
         FrmProcess f = Restore(Backup(new[] { "五金" }, new[] { "螺丝" }, "ABCDEF"));
         Assert.Equal(new[] { "文件格式错误!" }, Ui.Messages);
         Assert.False(Ui.Get<Timer>(f, "timer1").Enabled);
+        f.Close();
+
+        Ui.Messages.Clear();
+        string file = Backup(new[] { "五金" }, new[] { "螺丝" });
+        File.WriteAllBytes(file, File.ReadAllBytes(file).Take(100).ToArray());
+        f = Restore(file);
+        Assert.StartsWith("读取文件出错:", Ui.Messages.Single());
+        Ui.Pump(() => false, 3500);
+        Assert.Equal(1, Device.Count());
         f.Close();
     }
 

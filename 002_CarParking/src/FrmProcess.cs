@@ -85,19 +85,20 @@ namespace CarParking
         /// </summary>
         private void restoreResult(int result)
         {
+            m_timeout = 0;
             if (result != 0)
             {
                 string str = string.Empty;
                 // The result 65 is handled apart from the other nonzero results: only in state 3
-                // does it advance to the next goods record. In any other state it falls through to
-                // the normal state handling below.
+                // does it advance to the next goods record, and nothing more is done for it. In any
+                // other state it falls through to the normal state handling below.
                 if (result == 65)
                 {
                     if (m_state == 3)
                     {
                         // s1 is the percentage reached when the category phase ended, 2 plus half
-                        // the category count. For example, 10 categories give s1 = 7.
-                        int s1 = 2 + (categoryList.Count >> 1);
+                        // the category count, at most 92. For example, 10 categories give s1 = 7.
+                        int s1 = Math.Min(2 + (categoryList.Count >> 1), 92);
                         m_index++;
                         // Spreads the goods phase linearly from s1 up to a cap of 92. With s1 = 7
                         // and 100 goods, m_index = 9 gives 7 + 10 * 85 / 100 = 15 (integer
@@ -106,7 +107,8 @@ namespace CarParking
                         label1.Text = "正在还原 " + progressBar1.Value.ToString() + "%";
                         if (m_index >= materailList.Count)
                         {
-                            label1.Text = "还原成功 100%!";
+                            // The first goods remark goes out on the next timeout.
+                            m_index = 0;
                             m_state = 4;
                         }
                         else
@@ -139,6 +141,7 @@ namespace CarParking
                             }
 
                         }
+                        return;
                     }
                 
                 }
@@ -200,7 +203,8 @@ namespace CarParking
                     // Restarts the watchdog count so the first category gets a full 30 ticks
                     // before a resend.
                     m_timeout = 0;
-                    int iRes = Bt31ClientSDK.Bt31ClientSDK_AddCategory(categoryList[m_index]);
+                    // With no categories nothing is sent, and the timer moves on to the goods.
+                    int iRes = m_index < categoryList.Count ? Bt31ClientSDK.Bt31ClientSDK_AddCategory(categoryList[m_index]) : 0;
                     if ((iRes == 0) || (iRes == 5))
                     {
                     }
@@ -231,8 +235,8 @@ namespace CarParking
                 {
                     m_index++;
                     // Category progress rises by one percent for every two acknowledged
-                    // categories. For example, 20 categories take the bar from 2 to 12.
-                    progressBar1.Value = 2 + (m_index >> 1);
+                    // categories, up to 92. For example, 20 categories take the bar from 2 to 12.
+                    progressBar1.Value = Math.Min(2 + (m_index >> 1), 92);
                     label1.Text = "正在还原 " + progressBar1.Value.ToString() + "%";
                     m_retry = 0;
                     // After the last category, the first goods record is sent in the same call, so
@@ -242,7 +246,8 @@ namespace CarParking
                         m_index = 0;
                         m_state = 3;
                         m_timeout = 0;
-                        int iRes = Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materailList[m_index]);
+                        // With no goods nothing is sent, and the timer moves on to the remarks.
+                        int iRes = m_index < materailList.Count ? Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materailList[m_index]) : 0;
                         if ((iRes == 0) || (iRes == 5))
                         {
                         }
@@ -304,7 +309,7 @@ namespace CarParking
                 {
                     // Uses the same formula as the state-3 handling of result 65 above, so both
                     // paths draw the same progress.
-                    int s1 = 2 + (categoryList.Count >> 1);
+                    int s1 = Math.Min(2 + (categoryList.Count >> 1), 92);
                     m_index++;
                     m_retry = 0;
                     progressBar1.Value = (s1 + (m_index + 1) * (92 - s1) / materailList.Count > 92) ? 92 : s1 + (m_index + 1) * (92 - s1) / materailList.Count;
@@ -722,8 +727,10 @@ namespace CarParking
                 {
                     fs.Flush();
                     fs.Close();
+                    fs = null;
                 }
                 Close();
+                return;
             }
             finally
             {
