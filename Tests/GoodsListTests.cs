@@ -55,6 +55,11 @@ public class GoodsListTests
         Ui.Call(f, "button1_Click_1", null, null);
         Assert.Empty(found);
         Assert.True(Ui.Get<Label>(f, "lblInfo").Visible);
+
+        // A reload, as after add, edit or delete, shows every item again.
+        f.update();
+        Assert.True(Ui.Pump(() => Ui.Get<bool>(f, "m_allMaterialOk")));
+        Assert.Equal(3, Ui.Get<DataGridView>(f, "dgvUserList").Rows.Count);
         f.Close();
     }
 
@@ -78,6 +83,7 @@ public class GoodsListTests
         Ui.Check(f, 3);
         Assert.True(Ui.Get<Button>(f, "btnOutIn").Enabled);
         Ui.Click(f, 0, -1);
+        Ui.Call(f, "dgvUserList_CellContentClick_1", grid, new DataGridViewCellEventArgs(0, -1));
         Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("False", r.Cells[0].Value.ToString()));
         Assert.False(Ui.Get<Button>(f, "btnDel").Enabled);
         Ui.Click(f, 2, -1);
@@ -100,7 +106,9 @@ public class GoodsListTests
             Assert.True(Ui.Pump(() => cache.All(m => m.State != 0)));
             System.Environment.SetEnvironmentVariable("BT31_READS", null);
             Assert.Equal(new[] { "正常", "欠压", "70%" }, new[] { "甲", "乙", "丙" }.Select(n => cache.First(m => m.Name == n).StrState));
-            for (int i = 0; i < 150; i++) Ui.Call(f, "checkRfId");
+            for (int i = 0; i < 140; i++) Ui.Call(f, "checkRfId");
+            Assert.DoesNotContain(cache, m => m.StrState == "未找到");
+            for (int i = 0; i < 10; i++) Ui.Call(f, "checkRfId");
             Assert.All(cache, m => Assert.Equal("未找到", m.StrState));
             f.Close();
         }

@@ -163,6 +163,8 @@ namespace CarParking
             m_pageTotal = 0;
             m_materialCount = 0;
             m_state = 0;
+            // The search result is dropped with the data, so the reloaded list shows every item.
+            m_search = false;
             materialList.Clear();
             // Taken under the same lock that readLable and checkRfId use while they walk the
             // cache.
@@ -401,9 +403,10 @@ namespace CarParking
 
         /// <summary>
         /// Ages tag states. On every tenth call, each item with a nonzero State gets its Timeout
-        /// raised by one, and at 15 the item drops back to State 0 with the not-found text. At the
-        /// 100 ms timer rate that is about one pass a second, so a tag unseen for about 15 seconds
-        /// is marked not found. readLable resets Timeout to 0 on each read.
+        /// raised by one, once even when the page and the cache hold the same item, and at 15 the
+        /// item drops back to State 0 with the not-found text. At the 100 ms timer rate that is
+        /// about one pass a second, so a tag unseen for about 15 seconds is marked not found.
+        /// readLable resets Timeout to 0 on each read.
         /// </summary>
         private void checkRfId()
         {
@@ -416,7 +419,7 @@ namespace CarParking
             {
                 for (i = 0; i < materialList.Count; i++)
                 {
-                    if (materialList[i].State != 0)
+                    if (materialList[i].State != 0 && !materialListAll.Contains(materialList[i]))
                     {
                         materialList[i].Timeout++;
                         if (materialList[i].Timeout >= 15)
@@ -454,8 +457,8 @@ namespace CarParking
         /// Applies one tag read to every item whose RfId equals the card number, first in the page
         /// list, then in the cache, and resets Timeout so checkRfId keeps the new state. A read
         /// with extra data sets State 3 with a level percentage; otherwise bit 0 of attr chooses
-        /// State 1 or 2. Any exception is caught here and ignored, so it does not leave the
-        /// callback.
+        /// State 1 or 2. It runs on the UI thread, queued by readLableAck. Any exception is caught
+        /// here and ignored.
         /// </summary>
         private void readLable(Bt31ClientSDK.CLS_BT31CLIENTSDK_CARD card)
         {
@@ -551,14 +554,14 @@ namespace CarParking
 
         /// <summary>
         /// SDK callback for tag reads. It copies the native record at pResult into a new card
-        /// object and applies it through readLable directly, without moving to the UI thread, then
-        /// returns 0.
+        /// object, queues readLable for it on the UI thread, where the pages and the grid change,
+        /// then returns 0.
         /// </summary>
         private int readLableAck(int eventCode, int result, IntPtr pResult)
         {
             Bt31ClientSDK.CLS_BT31CLIENTSDK_CARD card = new Bt31ClientSDK.CLS_BT31CLIENTSDK_CARD();
             Marshal.PtrToStructure(pResult, card);
-            readLable(card);
+            this.BeginInvoke(new MethodInvoker(delegate () { readLable(card); }));
             return 0;
         }
 
@@ -1162,7 +1165,8 @@ namespace CarParking
                         }
                         else
                         {
-                            dgvUserList.Columns[i + 3].Visible = false;
+                            // No custom columns were inserted, so this is an ordinary column.
+                            dgvUserList.Columns[i + 3].Visible = true;
                         }
                     }
                     else
@@ -1422,13 +1426,12 @@ namespace CarParking
                         else if(ret == (int)Bt31ClientSDK.ERROR_SDK.ERROR_SQLITE_NO_DATA)
                         {
                             // The store reports no more records before the count is reached. The
-                            // load is marked complete, sorted and drawn, then the page count is
-                            // taken from the cache size.
+                            // load is marked complete and sorted, the page count is taken from the
+                            // cache size, then the page is drawn.
                             m_allMaterialOk = true;
                             m_materialIndex = 0;
 
                             sordList(sortProperty, sortOrder);
-                            updatePage();
                             lock (materialListAll)
                             {
                                 m_pageTotal = materialListAll.Count / m_pageSize;
@@ -1437,6 +1440,7 @@ namespace CarParking
                                     m_pageTotal++;
                                 }
                             }
+                            updatePage();
                             break;
                         }
                         else
@@ -1819,8 +1823,9 @@ namespace CarParking
                     }
                 }
             }
-            else if (e.ColumnIndex == 0)
+            else if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
+                // A negative RowIndex is the header row, whose box is handled by its own cell.
                 // A box that was never set holds null and counts as unchecked, so the first click
                 // checks it.
                 if (dgvUserList.Rows[e.RowIndex].Cells[0].Value != null)
