@@ -189,6 +189,7 @@ namespace CarParking
                     // When the data is not ready, the form closes and returns before material is
                     // shown and before the callback is registered.
                     MessageBox.Show("数据未准备好！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    Marshal.FreeHGlobal(ptr);
                     Close();
                     return;
                 }
@@ -297,8 +298,7 @@ namespace CarParking
                 return;
             }
             // Every text field goes into a fixed-size byte array encoded with the system ANSI code
-            // page; each array keeps at least its last byte zero except barCode, whose 31 bytes
-            // can all be filled.
+            // page; each array keeps at least its last byte zero.
             Bt31ClientSDK.BT31CLIENTSDK_MATERIAL m = new Bt31ClientSDK.BT31CLIENTSDK_MATERIAL();
             m.barCode = new byte[31];
             //物品条码
@@ -306,7 +306,7 @@ namespace CarParking
             if (codeByte != null)
                 for (int i = 0; i < codeByte.Length; i++)
                 {
-                    if (i > 30)
+                    if (i >= 30)
                         break;
                     m.barCode[i] = codeByte[i];
                 }
@@ -485,7 +485,7 @@ namespace CarParking
                         break;
                     m.name[i] = nameByte[i];
                 }
-            // An empty box, or text that fails to parse as UInt32, sends tag ID 0.
+            // An empty box sends tag ID 0; text that fails to parse as UInt32 is refused.
             if (txtRFID.Text == string.Empty)//RFId
                 m.lableId = 0;
             else
@@ -496,7 +496,9 @@ namespace CarParking
                 }
                 catch (Exception)
                 {
-                    m.lableId = 0;
+                    MessageBox.Show("请输入正确的标签ID！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    this.txtRFID.Focus();
+                    return;
                 }
             }
             int ret = 0;
