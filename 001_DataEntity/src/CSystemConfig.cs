@@ -578,7 +578,7 @@ namespace DataEntity
                 // A file with no header at all is handled as one such text.
                 if (sectionMatches.Count > 0 || keyContent.Length > 0)
                 {
-                    existsSectionContent = sectionMatches.Count == 0 ? keyContent : sectionMatches[0].Index > 0 ? keyContent.Substring(0, sectionMatches[0].Index) : "";
+                    existsSectionContent = keyContent.Substring(0, sectionMatches.Count > 0 ? sectionMatches[0].Index : keyContent.Length);
                     string[] allLines = existsSectionContent.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                     foreach (string line in allLines)
                     {
