@@ -50,6 +50,17 @@ public class RestoreTests
         return f;
     }
 
+    /// <summary>
+    /// A restore whose device answers come from the test: the form's own closing step takes its
+    /// callbacks off, so the stand-in's answers no longer reach it.
+    /// </summary>
+    private static FrmProcess RestoreAnsweredHere(string file)
+    {
+        FrmProcess f = Restore(file);
+        Ui.Call(f, "FrmAddUser_FormClosing", null, null);
+        return f;
+    }
+
     [Fact]
     public void RestoreBackupOntoTheDevice()
     {
@@ -84,33 +95,30 @@ public class RestoreTests
     public void EachDeviceAnswerSendsOneItem()
     {
         Device.Reset();
-        FrmProcess f = Restore(Backup(Enumerable.Range(0, 200).Select(i => "类目" + i).ToArray(), new[] { "螺丝", "螺母", "垫片" }));
-        // The device's answers come from here instead of the stand-in.
-        foreach (int code in new[] { 1, 2, 4, 5, 6 }) GlobalVarible.callBack.UnRegCallFunction(code);
-        f.eventSDK_CallBack(6, 0, IntPtr.Zero);
+        FrmProcess f = RestoreAnsweredHere(Backup(Enumerable.Range(0, 200).Select(i => "类目" + i).ToArray(), new[] { "螺丝", "螺母", "垫片" }));
+        f.eventSDK_CallBack(sdkEvent.EVENT_PROC_STATE, 0, IntPtr.Zero);
         Ui.Pump(() => false, 2000);
-        f.eventSDK_CallBack(1, 0, IntPtr.Zero);
+        f.eventSDK_CallBack(sdkEvent.EVENT_ADD_CATEGORY, 0, IntPtr.Zero);
         Assert.True(Ui.Get<int>(f, "m_timeout") < 5);
-        for (int i = 1; i < 200; i++) f.eventSDK_CallBack(1, 0, IntPtr.Zero);
+        for (int i = 1; i < 200; i++) f.eventSDK_CallBack(sdkEvent.EVENT_ADD_CATEGORY, 0, IntPtr.Zero);
         Assert.Equal(3, Ui.Get<int>(f, "m_state"));
 
         // Result 65 moves on by one goods record; after the last one the goods remarks follow.
-        f.eventSDK_CallBack(2, 65, IntPtr.Zero);
+        f.eventSDK_CallBack(sdkEvent.EVENT_ADD_GOODS, 65, IntPtr.Zero);
         Assert.Equal(1, Ui.Get<int>(f, "m_index"));
-        f.eventSDK_CallBack(2, 65, IntPtr.Zero);
-        f.eventSDK_CallBack(2, 65, IntPtr.Zero);
+        f.eventSDK_CallBack(sdkEvent.EVENT_ADD_GOODS, 65, IntPtr.Zero);
+        f.eventSDK_CallBack(sdkEvent.EVENT_ADD_GOODS, 65, IntPtr.Zero);
         Assert.Equal(new[] { 4, 0 }, new[] { Ui.Get<int>(f, "m_state"), Ui.Get<int>(f, "m_index") });
         Assert.Equal("正在还原 92%", Ui.Get<Label>(f, "label1").Text);
-        for (int i = 0; i < 5; i++) f.eventSDK_CallBack(4, 0, IntPtr.Zero);
-        for (int i = 0; i < 3; i++) f.eventSDK_CallBack(5, 0, IntPtr.Zero);
+        for (int i = 0; i < 5; i++) f.eventSDK_CallBack(sdkEvent.EVENT_SET_GOODS_CUSTOMS, 0, IntPtr.Zero);
+        for (int i = 0; i < 3; i++) f.eventSDK_CallBack(sdkEvent.EVENT_SET_BILL_CUSTOMS, 0, IntPtr.Zero);
         Assert.Equal("还原成功", Ui.Get<Label>(f, "label1").Text);
         f.Close();
 
         // Without goods nothing is sent after the last category.
-        f = Restore(Backup(new[] { "五金" }, new string[0]));
-        foreach (int code in new[] { 1, 2, 4, 5, 6 }) GlobalVarible.callBack.UnRegCallFunction(code);
-        f.eventSDK_CallBack(6, 0, IntPtr.Zero);
-        f.eventSDK_CallBack(1, 0, IntPtr.Zero);
+        f = RestoreAnsweredHere(Backup(new[] { "五金" }, new string[0]));
+        f.eventSDK_CallBack(sdkEvent.EVENT_PROC_STATE, 0, IntPtr.Zero);
+        f.eventSDK_CallBack(sdkEvent.EVENT_ADD_CATEGORY, 0, IntPtr.Zero);
         Assert.Equal(3, Ui.Get<int>(f, "m_state"));
         f.Close();
         Assert.Empty(Ui.Messages);
