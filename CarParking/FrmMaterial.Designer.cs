@@ -745,8 +745,8 @@ namespace CarParking
             this.Controls.Add(this.panelTop);
             this.Name = "FrmMaterial";
             this.Text = "物品库存";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmReaderManager_FormClosed);
-            this.Load += new System.EventHandler(this.FrmReaderManager_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMaterial_FormClosed);
+            this.Load += new System.EventHandler(this.FrmMaterial_Load);
             this.panelTop.ResumeLayout(false);
             this.panelTop.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numericUpDown1)).EndInit();

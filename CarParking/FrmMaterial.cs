@@ -614,7 +614,7 @@ namespace CarParking
         /// if absent, sets up the grid, reads the custom field names, builds the keyword box and
         /// starts the 100 ms timer. No item is read here; the first timer tick starts that.
         /// </summary>
-        private void FrmReaderManager_Load(object sender, EventArgs e)
+        private void FrmMaterial_Load(object sender, EventArgs e)
         {
             // When callBack is null neither handler is registered, so delMaterialReslut and
             // readLable are never reached.
@@ -738,7 +738,7 @@ namespace CarParking
         /// <summary>
         /// Unregisters both SDK callbacks when the form closes.
         /// </summary>
-        private void FrmReaderManager_FormClosed(object sender, FormClosedEventArgs e)
+        private void FrmMaterial_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (GlobalVarible.callBack != null)
             {

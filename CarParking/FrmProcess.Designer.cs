@@ -74,8 +74,8 @@ namespace CarParking
             this.Name = "FrmProcess";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "数据还原";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAddUser_FormClosing);
-            this.Load += new System.EventHandler(this.FrmAddUser_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmProcess_FormClosing);
+            this.Load += new System.EventHandler(this.FrmProcess_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -21,7 +21,7 @@ namespace CarParking
     public partial class FrmProcess : Form
     {
         /// <summary>
-        /// Filled by FrmAddUser_Load from the backup file and then only read. Categories are sent
+        /// Filled by FrmProcess_Load from the backup file and then only read. Categories are sent
         /// in state 2, goods remarks in state 4 and bill remarks in state 5, each indexed by
         /// m_index.
         /// </summary>
@@ -45,7 +45,7 @@ namespace CarParking
 
         /// <summary>
         /// Path of the backup to read; it has to be set before the form is shown, because
-        /// FrmAddUser_Load opens it straight away.
+        /// FrmProcess_Load opens it straight away.
         /// </summary>
         public string fileName;
         /// <summary>
@@ -178,7 +178,7 @@ namespace CarParking
                         str = sdkError.sdkErrString[result];
                     }
                     MessageBox.Show("还原数据出错：" + str + "， 请稍后重试!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    // Closing here triggers FrmAddUser_FormClosing, which unregisters the
+                    // Closing here triggers FrmProcess_FormClosing, which unregisters the
                     // callbacks so no further events reach this handler.
                     Close();
                     return;
@@ -388,7 +388,7 @@ namespace CarParking
                     progressBar1.Value = n2 + m_index;
                     label1.Text = "正在还原 " + progressBar1.Value.ToString() + "%";
 
-                    // The fixed count 5 matches the five goods remarks that FrmAddUser_Load reads
+                    // The fixed count 5 matches the five goods remarks that FrmProcess_Load reads
                     // into materialCustom.
                     if (m_index >= 5)
                     {
@@ -534,10 +534,10 @@ namespace CarParking
         }
 
         /// <summary>
-        /// Unregisters the same five events that FrmAddUser_Load registered, so device events stop
+        /// Unregisters the same five events that FrmProcess_Load registered, so device events stop
         /// being routed to this form once it closes.
         /// </summary>
-        private void FrmAddUser_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmProcess_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (GlobalVarible.callBack != null)
             {
@@ -555,7 +555,7 @@ namespace CarParking
         /// of 8 bytes is followed by the categories, the goods records, five goods remarks and
         /// three bill remarks, and all multi-byte numbers are big-endian.
         /// </summary>
-        private void FrmAddUser_Load(object sender, EventArgs e)
+        private void FrmProcess_Load(object sender, EventArgs e)
         {
             progressBar1.Value = 0;
             error = false;

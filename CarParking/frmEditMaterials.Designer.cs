@@ -311,8 +311,8 @@ namespace CarParking
             this.Name = "frmEditMaterials";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "修改物品";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAddReader_FormClosing);
-            this.Load += new System.EventHandler(this.frmAddReader_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmEditMaterials_FormClosing);
+            this.Load += new System.EventHandler(this.frmEditMaterials_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);

@@ -99,7 +99,7 @@ namespace CarParking
         /// <summary>
         /// 窗口加载
         /// </summary>
-        private void frmAddReader_Load(object sender, EventArgs e)
+        private void frmEditMaterials_Load(object sender, EventArgs e)
         {
             // Five custom field slots and 32 category slots; 32 matches the bit width of the
             // UInt32 category mask.
@@ -525,7 +525,7 @@ namespace CarParking
             return Bt31ClientSDK.Bt31ClientSDK_EditMaterial(this.material.Id, m);
         }
 
-        private void frmAddReader_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmEditMaterials_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Removes the registration made in Load, so this form's handler is no longer
             // registered for later results.

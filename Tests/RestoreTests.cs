@@ -57,7 +57,7 @@ public class RestoreTests
     private static FrmProcess RestoreAnsweredHere(string file)
     {
         FrmProcess f = Restore(file);
-        Ui.Call(f, "FrmAddUser_FormClosing", null, null);
+        Ui.Call(f, "FrmProcess_FormClosing", null, null);
         return f;
     }
 
