@@ -43,7 +43,7 @@ namespace CarParking
             this.panelMiddle = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
             this.lblInfo = new System.Windows.Forms.Label();
-            this.dgvUserList = new System.Windows.Forms.DataGridView();
+            this.dgvMaterialList = new System.Windows.Forms.DataGridView();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel2 = new System.Windows.Forms.Panel();
             this.button2 = new System.Windows.Forms.Button();
@@ -87,7 +87,7 @@ namespace CarParking
             this.panelmb.SuspendLayout();
             this.panelMiddle.SuspendLayout();
             this.panel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvUserList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvMaterialList)).BeginInit();
             this.panel3.SuspendLayout();
             this.panel2.SuspendLayout();
             this.panelBottom.SuspendLayout();
@@ -266,7 +266,7 @@ namespace CarParking
             // panel1
             // 
             this.panel1.Controls.Add(this.lblInfo);
-            this.panel1.Controls.Add(this.dgvUserList);
+            this.panel1.Controls.Add(this.dgvMaterialList);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 50);
             this.panel1.Name = "panel1";
@@ -283,15 +283,15 @@ namespace CarParking
             this.lblInfo.TabIndex = 49;
             this.lblInfo.Text = "抱歉，没有找到相关记录";
             // 
-            // dgvUserList
+            // dgvMaterialList
             // 
-            this.dgvUserList.AllowUserToAddRows = false;
-            this.dgvUserList.AllowUserToDeleteRows = false;
-            this.dgvUserList.AllowUserToResizeColumns = false;
-            this.dgvUserList.AllowUserToResizeRows = false;
-            this.dgvUserList.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
-            this.dgvUserList.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.dgvUserList.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
+            this.dgvMaterialList.AllowUserToAddRows = false;
+            this.dgvMaterialList.AllowUserToDeleteRows = false;
+            this.dgvMaterialList.AllowUserToResizeColumns = false;
+            this.dgvMaterialList.AllowUserToResizeRows = false;
+            this.dgvMaterialList.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(242)))), ((int)(((byte)(242)))), ((int)(((byte)(255)))));
+            this.dgvMaterialList.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgvMaterialList.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle1.BackColor = System.Drawing.Color.White;
             dataGridViewCellStyle1.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
@@ -299,10 +299,10 @@ namespace CarParking
             dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.LightSkyBlue;
             dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
             dataGridViewCellStyle1.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-            this.dgvUserList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvUserList.ColumnHeadersHeight = 28;
-            this.dgvUserList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
-            this.dgvUserList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.dgvMaterialList.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgvMaterialList.ColumnHeadersHeight = 28;
+            this.dgvMaterialList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgvMaterialList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.cbSelect,
             this.seq,
             this.name,
@@ -323,23 +323,23 @@ namespace CarParking
             dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
             dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.Blue;
             dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-            this.dgvUserList.DefaultCellStyle = dataGridViewCellStyle2;
-            this.dgvUserList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.dgvUserList.EnableHeadersVisualStyles = false;
-            this.dgvUserList.GridColor = System.Drawing.SystemColors.ActiveCaption;
-            this.dgvUserList.Location = new System.Drawing.Point(0, 0);
-            this.dgvUserList.Margin = new System.Windows.Forms.Padding(0);
-            this.dgvUserList.MultiSelect = false;
-            this.dgvUserList.Name = "dgvUserList";
-            this.dgvUserList.RowHeadersVisible = false;
-            this.dgvUserList.RowTemplate.Height = 23;
-            this.dgvUserList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.dgvUserList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvUserList.Size = new System.Drawing.Size(1328, 373);
-            this.dgvUserList.TabIndex = 47;
-            this.dgvUserList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvUserList_CellContentClick_1);
-            this.dgvUserList.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvUserList_ColumnHeaderMouseClick);
-            this.dgvUserList.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgvUserList_RowStateChanged_1);
+            this.dgvMaterialList.DefaultCellStyle = dataGridViewCellStyle2;
+            this.dgvMaterialList.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dgvMaterialList.EnableHeadersVisualStyles = false;
+            this.dgvMaterialList.GridColor = System.Drawing.SystemColors.ActiveCaption;
+            this.dgvMaterialList.Location = new System.Drawing.Point(0, 0);
+            this.dgvMaterialList.Margin = new System.Windows.Forms.Padding(0);
+            this.dgvMaterialList.MultiSelect = false;
+            this.dgvMaterialList.Name = "dgvMaterialList";
+            this.dgvMaterialList.RowHeadersVisible = false;
+            this.dgvMaterialList.RowTemplate.Height = 23;
+            this.dgvMaterialList.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.dgvMaterialList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvMaterialList.Size = new System.Drawing.Size(1328, 373);
+            this.dgvMaterialList.TabIndex = 47;
+            this.dgvMaterialList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvMaterialList_CellContentClick_1);
+            this.dgvMaterialList.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dgvMaterialList_ColumnHeaderMouseClick);
+            this.dgvMaterialList.RowStateChanged += new System.Windows.Forms.DataGridViewRowStateChangedEventHandler(this.dgvMaterialList_RowStateChanged_1);
             // 
             // panel3
             // 
@@ -754,7 +754,7 @@ namespace CarParking
             this.panelMiddle.ResumeLayout(false);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvUserList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvMaterialList)).EndInit();
             this.panel3.ResumeLayout(false);
             this.panel2.ResumeLayout(false);
             this.panelBottom.ResumeLayout(false);
@@ -777,7 +777,7 @@ namespace CarParking
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn7;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn8;
         private System.Windows.Forms.Panel panelmb;
-        public System.Windows.Forms.DataGridView dgvUserList;
+        public System.Windows.Forms.DataGridView dgvMaterialList;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Label label2;

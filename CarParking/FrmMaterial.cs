@@ -174,7 +174,7 @@ namespace CarParking
             }
             if (filterList != null) filterList.Clear();
             // Rebinding to the emptied list clears the rows on screen until the timer refills it.
-            dgvUserList.DataSource = materialList;
+            dgvMaterialList.DataSource = materialList;
             timer1.Start();
         }
 
@@ -504,7 +504,7 @@ namespace CarParking
 
                             // Only the visible page needs a repaint; cache entries are not on
                             // screen.
-                            dgvUserList.InvalidateRow(i);
+                            dgvMaterialList.InvalidateRow(i);
                         }
                     }
                 }
@@ -578,10 +578,10 @@ namespace CarParking
         /// </summary>
         private void headCheckBoxClicked(object sender, datagridviewCheckboxHeaderEventArgs e)
         {
-            for (int i = 0; i < dgvUserList.Rows.Count; i++)
+            for (int i = 0; i < dgvMaterialList.Rows.Count; i++)
             {
-                dgvUserList.Rows[i].Cells[0].Value = e.CheckedState;
-                dgvUserList.InvalidateRow(i);
+                dgvMaterialList.Rows[i].Cells[0].Value = e.CheckedState;
+                dgvMaterialList.InvalidateRow(i);
             }
         }
 
@@ -594,7 +594,7 @@ namespace CarParking
         private void addCustomeColumns()
         {
             int i;
-            int idx = dgvUserList.Columns["mark"].Index;
+            int idx = dgvMaterialList.Columns["mark"].Index;
             for(i = 0; i<customList.Count; i++)
             {
                 DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
@@ -605,7 +605,7 @@ namespace CarParking
                 // Binds by name to the item's Custom0 to Custom4 properties, since columns are not
                 // generated automatically.
                 col.DataPropertyName = "Custom" + i.ToString();
-                dgvUserList.Columns.Insert(idx + i, col);
+                dgvMaterialList.Columns.Insert(idx + i, col);
             }
         }
 
@@ -638,18 +638,18 @@ namespace CarParking
             lblInfo.Visible = false;
             // Columns come only from the designer and from addCustomeColumns, bound through their
             // DataPropertyName.
-            dgvUserList.AutoGenerateColumns = false;
+            dgvMaterialList.AutoGenerateColumns = false;
 
             obj = new object();
             // Column 0's header becomes a check box header; a click on it selects or clears every
             // row through headCheckBoxClicked.
-            dgvUserList.Columns[0].HeaderCell = new DataGridViewCheckBoxHeaderCell();
-            dgvUserList.Columns[0].HeaderCell.Value = null;
-            (dgvUserList.Columns[0].HeaderCell as DataGridViewCheckBoxHeaderCell).OnCheckBoxClicked += new DataGridViewCheckBoxHeaderEventHander(headCheckBoxClicked);
+            dgvMaterialList.Columns[0].HeaderCell = new DataGridViewCheckBoxHeaderCell();
+            dgvMaterialList.Columns[0].HeaderCell.Value = null;
+            (dgvMaterialList.Columns[0].HeaderCell as DataGridViewCheckBoxHeaderCell).OnCheckBoxClicked += new DataGridViewCheckBoxHeaderEventHander(headCheckBoxClicked);
             // Users cannot edit cells; the cell click handler flips the select box in code.
-            dgvUserList.EditMode = DataGridViewEditMode.EditProgrammatically;
-            dgvUserList.DataSource = materialList;
-            dgvUserList.ScrollBars = ScrollBars.Vertical;
+            dgvMaterialList.EditMode = DataGridViewEditMode.EditProgrammatically;
+            dgvMaterialList.DataSource = materialList;
+            dgvMaterialList.ScrollBars = ScrollBars.Vertical;
             ticks = 0;
             // Delete, edit and movement buttons stay disabled and grey until the cell click
             // handler counts checked rows.
@@ -747,7 +747,7 @@ namespace CarParking
             }
         }
 
-        private void dgvUserList_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
+        private void dgvMaterialList_RowStateChanged(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             e.Row.Cells[1].Value = string.Format("{0}", e.Row.Index + 1);
 
@@ -756,14 +756,14 @@ namespace CarParking
         private void button1_Click(object sender, EventArgs e)
         {
             int i = 0;
-            for (; i < dgvUserList.Rows.Count; i++)
+            for (; i < dgvMaterialList.Rows.Count; i++)
             {
-                if (dgvUserList.Rows[i].Cells[0].Value != null && dgvUserList.Rows[i].Cells[0].Value.ToString() == "True")
+                if (dgvMaterialList.Rows[i].Cells[0].Value != null && dgvMaterialList.Rows[i].Cells[0].Value.ToString() == "True")
                 {
                     break;
                 }
             }
-            if (i == dgvUserList.Rows.Count)
+            if (i == dgvMaterialList.Rows.Count)
             {
                 MessageBox.Show("还没有选择项。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -955,7 +955,7 @@ namespace CarParking
                     if (filterList.Count == 0)
                     {
                         materialList.Clear();
-                        dgvUserList.DataSource = materialList;
+                        dgvMaterialList.DataSource = materialList;
                         lblInfo.Visible = true;
                         lblPage.Text = "1 / 1";
                         return;
@@ -1004,7 +1004,7 @@ namespace CarParking
                     }
 
                     lblPage.Text = (m_pageIndex + 1).ToString() + " / " + m_pageTotal.ToString();
-                    dgvUserList.DataSource = materialList;
+                    dgvMaterialList.DataSource = materialList;
                 }
                 else
                 {
@@ -1035,7 +1035,7 @@ namespace CarParking
                     }
 
                     lblPage.Text = (m_pageIndex + 1).ToString() + " / " + m_pageTotal.ToString();
-                    dgvUserList.DataSource = materialList;
+                    dgvMaterialList.DataSource = materialList;
                 }
             }
             else
@@ -1075,7 +1075,7 @@ namespace CarParking
                     }
 
                     lblPage.Text = (m_pageIndex + 1).ToString() + " / " + m_pageTotal.ToString();
-                    dgvUserList.DataSource = materialList;
+                    dgvMaterialList.DataSource = materialList;
                 }
                 else
                 {
@@ -1118,7 +1118,7 @@ namespace CarParking
                 // First mask bit of the custom block. With the custom columns inserted, mark sits
                 // at 16, so l = 16 - 5 - 3 = 8, and bits 8 to 12 map to columns 11 to 15, which
                 // are the custom columns.
-                l = dgvUserList.Columns["mark"].Index - 5 - 3;
+                l = dgvMaterialList.Columns["mark"].Index - 5 - 3;
                 if (GlobalVarible.stockIndex == 0)
                 {
                     show = GlobalVarible.sysConfig.MaterialShow0;
@@ -1141,12 +1141,12 @@ namespace CarParking
                 }
                 // One bit per column from index 3 to the last, so a grid of 18 columns reads bits
                 // 0 to 14.
-                for (i = 0; i < dgvUserList.ColumnCount - 3; i++)
+                for (i = 0; i < dgvMaterialList.ColumnCount - 3; i++)
                 {
                     // A clear bit hides the column whatever else holds.
                     if (((show >> i) & 0x01) == 0)
                     {
-                        dgvUserList.Columns[i + 3].Visible = false;
+                        dgvMaterialList.Columns[i + 3].Visible = false;
                     }
                     else if(i >= l && i < (l + 5))
                     {
@@ -1156,22 +1156,22 @@ namespace CarParking
                         {
                             if(customList[i - l] != string.Empty)
                             {
-                                dgvUserList.Columns[i + 3].Visible = true;
+                                dgvMaterialList.Columns[i + 3].Visible = true;
                             }
                             else
                             {
-                                dgvUserList.Columns[i + 3].Visible = false;
+                                dgvMaterialList.Columns[i + 3].Visible = false;
                             }
                         }
                         else
                         {
                             // No custom columns were inserted, so this is an ordinary column.
-                            dgvUserList.Columns[i + 3].Visible = true;
+                            dgvMaterialList.Columns[i + 3].Visible = true;
                         }
                     }
                     else
                     {
-                        dgvUserList.Columns[i + 3].Visible = true;
+                        dgvMaterialList.Columns[i + 3].Visible = true;
                     }
                 }
             }
@@ -1610,7 +1610,7 @@ namespace CarParking
                         {
                             m_materialOk = true;
                             m_materialIndex = 0;
-                            dgvUserList.DataSource = materialList;
+                            dgvMaterialList.DataSource = materialList;
                             break;
                         }
                     }
@@ -1620,7 +1620,7 @@ namespace CarParking
                         // shows the no-records label.
                         m_materialOk = true;
                         m_materialIndex = 0;
-                        dgvUserList.DataSource = materialList;
+                        dgvMaterialList.DataSource = materialList;
                         if (materialList.Count == 0)
                         {
                             lblInfo.Visible = true;
@@ -1688,15 +1688,15 @@ namespace CarParking
             int j = 0;
             bool containSelect = false;
             // Sized for every row so any number of checks fits; only the first j entries are used.
-            uint[] selected = new uint[dgvUserList.Rows.Count];
+            uint[] selected = new uint[dgvMaterialList.Rows.Count];
 
             j = 0;
-            for (i = 0; i < dgvUserList.Rows.Count; i++)
+            for (i = 0; i < dgvMaterialList.Rows.Count; i++)
             {
-                if (dgvUserList.Rows[i].Cells[0].Value != null && dgvUserList.Rows[i].Cells[0].Value.ToString() == "True")
+                if (dgvMaterialList.Rows[i].Cells[0].Value != null && dgvMaterialList.Rows[i].Cells[0].Value.ToString() == "True")
                 {
                     // The id is read from the row's hidden id column.
-                    selected[j] = uint.Parse(dgvUserList.Rows[i].Cells["id"].Value.ToString());
+                    selected[j] = uint.Parse(dgvMaterialList.Rows[i].Cells["id"].Value.ToString());
 
                     // Checks whether any of the first 20 checked items belongs to more than one
                     // category by counting set mask bits: mask 6 has two bits and triggers the
@@ -1785,7 +1785,7 @@ namespace CarParking
         /// The sequence column shows the overall position: page index 1, row 0 gives 1 * 50 + 0 + 1
         /// = 51.
         /// </summary>
-        private void dgvUserList_RowStateChanged_1(object sender, DataGridViewRowStateChangedEventArgs e)
+        private void dgvMaterialList_RowStateChanged_1(object sender, DataGridViewRowStateChangedEventArgs e)
         {
             e.Row.Cells[1].Value = string.Format("{0}", (m_pageIndex * m_pageSize) + e.Row.Index + 1);
         }
@@ -1795,7 +1795,7 @@ namespace CarParking
         /// Clicking the select box (column 0) flips it in code and then recounts checked rows:
         /// delete needs one or more, while edit and movements need exactly one.
         /// </summary>
-        private void dgvUserList_CellContentClick_1(object sender, DataGridViewCellEventArgs e)
+        private void dgvMaterialList_CellContentClick_1(object sender, DataGridViewCellEventArgs e)
         {
             int i;
             int j = 0;
@@ -1828,31 +1828,31 @@ namespace CarParking
                 // A negative RowIndex is the header row, whose box is handled by its own cell.
                 // A box that was never set holds null and counts as unchecked, so the first click
                 // checks it.
-                if (dgvUserList.Rows[e.RowIndex].Cells[0].Value != null)
+                if (dgvMaterialList.Rows[e.RowIndex].Cells[0].Value != null)
                 {
-                    string selected = dgvUserList.Rows[e.RowIndex].Cells[0].Value.ToString();
+                    string selected = dgvMaterialList.Rows[e.RowIndex].Cells[0].Value.ToString();
                     if (selected == "False")
                     {
                         btnShow = true;
-                        dgvUserList.Rows[e.RowIndex].Cells[0].Value = btnShow;
+                        dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = btnShow;
                     }
                     else
                     {
                         btnShow = false;
-                        dgvUserList.Rows[e.RowIndex].Cells[0].Value = btnShow;
+                        dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = btnShow;
                     }
                 }
                 else
                 {
                     btnShow = true;
-                    dgvUserList.Rows[e.RowIndex].Cells[0].Value = btnShow;
+                    dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = btnShow;
                 }
                 j = 0;
-                for(i = 0; i < dgvUserList.Rows.Count; i++)
+                for(i = 0; i < dgvMaterialList.Rows.Count; i++)
                 {
-                    if (dgvUserList.Rows[i].Cells[0].Value != null)
+                    if (dgvMaterialList.Rows[i].Cells[0].Value != null)
                     {
-                        string selected = dgvUserList.Rows[i].Cells[0].Value.ToString();
+                        string selected = dgvMaterialList.Rows[i].Cells[0].Value.ToString();
                         if (selected == "True")
                         {
                             j++;
@@ -1895,16 +1895,16 @@ namespace CarParking
         private void btnEdit_Click(object sender, EventArgs e)
         {
             int i = 0;
-            for (; i < dgvUserList.Rows.Count; i++)
+            for (; i < dgvMaterialList.Rows.Count; i++)
             {
-                if (dgvUserList.Rows[i].Cells[0].Value != null && dgvUserList.Rows[i].Cells[0].Value.ToString() == "True")
+                if (dgvMaterialList.Rows[i].Cells[0].Value != null && dgvMaterialList.Rows[i].Cells[0].Value.ToString() == "True")
                 {
-                    uint.Parse(dgvUserList.Rows[i].Cells["id"].Value.ToString());
+                    uint.Parse(dgvMaterialList.Rows[i].Cells["id"].Value.ToString());
                     break;
                 }
             }
             // No checked row leaves i equal to the row count.
-            if (i == dgvUserList.Rows.Count)
+            if (i == dgvMaterialList.Rows.Count)
             {
                 MessageBox.Show("还没有选择要修改的项。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -1925,11 +1925,11 @@ namespace CarParking
                     update();
 
                     int j = 0;
-                    for (i = 0; i < dgvUserList.Rows.Count; i++)
+                    for (i = 0; i < dgvMaterialList.Rows.Count; i++)
                     {
-                        if (dgvUserList.Rows[i].Cells[0].Value != null)
+                        if (dgvMaterialList.Rows[i].Cells[0].Value != null)
                         {
-                            string selected = dgvUserList.Rows[i].Cells[0].Value.ToString();
+                            string selected = dgvMaterialList.Rows[i].Cells[0].Value.ToString();
                             if (selected == "True")
                             {
                                 j++;
@@ -1975,7 +1975,7 @@ namespace CarParking
         /// took place. For column 0 it recounts checked rows to set the buttons, since the header
         /// box may have just changed every row.
         /// </summary>
-        private void dgvUserList_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void dgvMaterialList_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             int i;
             int j = 0;
@@ -1985,40 +1985,40 @@ namespace CarParking
                 return;
             }
 
-            if (dgvUserList.Columns[e.ColumnIndex].Name == "name")
+            if (dgvMaterialList.Columns[e.ColumnIndex].Name == "name")
             {
                 sortProperty = "name";
                 // The grid's SortOrder is read as it stands when this handler runs; sordList
                 // applies that direction to the whole cache, so every page follows it.
-                sortOrder = dgvUserList.SortOrder;
-                if (sordList("name", dgvUserList.SortOrder) > 0)
+                sortOrder = dgvMaterialList.SortOrder;
+                if (sordList("name", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
             }
-            else if (dgvUserList.Columns[e.ColumnIndex].Name == "spec")
+            else if (dgvMaterialList.Columns[e.ColumnIndex].Name == "spec")
             {
                 sortProperty = "Specification";
-                sortOrder = dgvUserList.SortOrder;
-                if (sordList("Specification", dgvUserList.SortOrder) > 0)
+                sortOrder = dgvMaterialList.SortOrder;
+                if (sordList("Specification", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
             }
-            else if (dgvUserList.Columns[e.ColumnIndex].Name == "code")
+            else if (dgvMaterialList.Columns[e.ColumnIndex].Name == "code")
             {
                 sortProperty = "Barcode";
-                sortOrder = dgvUserList.SortOrder;
-                if (sordList("Barcode", dgvUserList.SortOrder) > 0)
+                sortOrder = dgvMaterialList.SortOrder;
+                if (sordList("Barcode", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
             }
-            else if (dgvUserList.Columns[e.ColumnIndex].Name == "rfid")
+            else if (dgvMaterialList.Columns[e.ColumnIndex].Name == "rfid")
             {
                 sortProperty = "rfid";
-                sortOrder = dgvUserList.SortOrder;
-                if (sordList("rfid", dgvUserList.SortOrder) > 0)
+                sortOrder = dgvMaterialList.SortOrder;
+                if (sordList("rfid", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
@@ -2026,11 +2026,11 @@ namespace CarParking
 
             if (e.ColumnIndex == 0)
             {
-                for(i = 0; i < dgvUserList.Rows.Count; i++)
+                for(i = 0; i < dgvMaterialList.Rows.Count; i++)
                 {
-                    if(dgvUserList.Rows[i].Cells[0].Value != null)
+                    if(dgvMaterialList.Rows[i].Cells[0].Value != null)
                     {
-                        string selected = dgvUserList.Rows[i].Cells[0].Value.ToString();
+                        string selected = dgvMaterialList.Rows[i].Cells[0].Value.ToString();
                         if (selected == "True")
                         {
                             j++;
@@ -2074,15 +2074,15 @@ namespace CarParking
         private void btnDetail_Click(object sender, EventArgs e)
         {
             int i = 0;
-            for (; i < dgvUserList.Rows.Count; i++)
+            for (; i < dgvMaterialList.Rows.Count; i++)
             {
-                if (dgvUserList.Rows[i].Cells[0].Value != null && dgvUserList.Rows[i].Cells[0].Value.ToString() == "True")
+                if (dgvMaterialList.Rows[i].Cells[0].Value != null && dgvMaterialList.Rows[i].Cells[0].Value.ToString() == "True")
                 {
-                    uint.Parse(dgvUserList.Rows[i].Cells["id"].Value.ToString());
+                    uint.Parse(dgvMaterialList.Rows[i].Cells["id"].Value.ToString());
                     break;
                 }
             }
-            if (i == dgvUserList.Rows.Count)
+            if (i == dgvMaterialList.Rows.Count)
             {
                 MessageBox.Show("还没有选择要查看的项。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -2161,7 +2161,7 @@ namespace CarParking
             filterList.Clear();
 
             // The grid is unbound while filterList is rebuilt; updatePage binds it again.
-            dgvUserList.DataSource = null;
+            dgvMaterialList.DataSource = null;
             lock(materialListAll)
             {
                 for(i = 0; i<materialListAll.Count;i++)
@@ -2275,7 +2275,7 @@ namespace CarParking
                     filterList.Add(materialListAll[i]);
                 }
             }
-            dgvUserList.DataSource = null;
+            dgvMaterialList.DataSource = null;
             // From here on, paging and page counts use filterList.
             m_search = true;
 
@@ -2291,15 +2291,15 @@ namespace CarParking
         private void btnOutIn_Click(object sender, EventArgs e)
         {
             int i = 0;
-            for (; i < dgvUserList.Rows.Count; i++)
+            for (; i < dgvMaterialList.Rows.Count; i++)
             {
-                if (dgvUserList.Rows[i].Cells[0].Value != null && dgvUserList.Rows[i].Cells[0].Value.ToString() == "True")
+                if (dgvMaterialList.Rows[i].Cells[0].Value != null && dgvMaterialList.Rows[i].Cells[0].Value.ToString() == "True")
                 {
-                    uint.Parse(dgvUserList.Rows[i].Cells["id"].Value.ToString());
+                    uint.Parse(dgvMaterialList.Rows[i].Cells["id"].Value.ToString());
                     break;
                 }
             }
-            if (i == dgvUserList.Rows.Count)
+            if (i == dgvMaterialList.Rows.Count)
             {
                 MessageBox.Show("还没有选择物品。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;

@@ -157,7 +157,7 @@ public class GoodsChangeTests
             Ui.Get<Button>(form, "btnOK").PerformClick();
         };
         Ui.Get<Button>(f, "button2").PerformClick();
-        Assert.False(Ui.Get<DataGridView>(f, "dgvUserList").Columns["spec"].Visible);
+        Assert.False(Ui.Get<DataGridView>(f, "dgvMaterialList").Columns["spec"].Visible);
         CSystemConfig saved = new CSystemConfig();
         saved.InitParam();
         Assert.Equal(before & ~1u, saved.MaterialShow0);

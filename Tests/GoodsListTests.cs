@@ -16,7 +16,7 @@ public class GoodsListTests
         Device.Add(Enumerable.Range(0, 60).Select(i => Device.Goods("物品" + i.ToString("D2"), i < 10 ? 2u : 1u)).ToArray());
 
         FrmMaterial all = Ui.OpenList(-1);
-        DataGridView grid = Ui.Get<DataGridView>(all, "dgvUserList");
+        DataGridView grid = Ui.Get<DataGridView>(all, "dgvMaterialList");
         Assert.Equal("1 / 2", Page(all));
         Assert.Equal(50, grid.Rows.Count);
         Assert.Contains(grid.Columns.Cast<DataGridViewColumn>(), c => c.HeaderText == "颜色" && c.DataPropertyName == "Custom0");
@@ -59,7 +59,7 @@ public class GoodsListTests
         // A reload, as after add, edit or delete, shows every item again.
         f.update();
         Assert.True(Ui.Pump(() => Ui.Get<bool>(f, "m_allMaterialOk")));
-        Assert.Equal(3, Ui.Get<DataGridView>(f, "dgvUserList").Rows.Count);
+        Assert.Equal(3, Ui.Get<DataGridView>(f, "dgvMaterialList").Rows.Count);
         f.Close();
     }
 
@@ -73,7 +73,7 @@ public class GoodsListTests
         Assert.Equal(new[] { "a", "b", "c", "d" }, cache.Select(m => m.Name));
         Ui.Click(f, 2, -1);
 
-        DataGridView grid = Ui.Get<DataGridView>(f, "dgvUserList");
+        DataGridView grid = Ui.Get<DataGridView>(f, "dgvMaterialList");
         Ui.Click(f, 0, -1);
         Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("True", r.Cells[0].Value.ToString()));
         Assert.True(Ui.Get<Button>(f, "btnDel").Enabled);
@@ -83,7 +83,7 @@ public class GoodsListTests
         Ui.Check(f, 3);
         Assert.True(Ui.Get<Button>(f, "btnOutIn").Enabled);
         Ui.Click(f, 0, -1);
-        Ui.Call(f, "dgvUserList_CellContentClick_1", grid, new DataGridViewCellEventArgs(0, -1));
+        Ui.Call(f, "dgvMaterialList_CellContentClick_1", grid, new DataGridViewCellEventArgs(0, -1));
         Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("False", r.Cells[0].Value.ToString()));
         Assert.False(Ui.Get<Button>(f, "btnDel").Enabled);
         Ui.Click(f, 2, -1);

@@ -98,7 +98,7 @@ static class Ui
     /// </summary>
     public static void Click(FrmMaterial f, int column, int row, int dx = -1)
     {
-        DataGridView grid = Get<DataGridView>(f, "dgvUserList");
+        DataGridView grid = Get<DataGridView>(f, "dgvMaterialList");
         System.Drawing.Rectangle r = grid.GetCellDisplayRectangle(column, row, false);
         int x = r.X + (dx < 0 ? r.Width / 2 : dx), y = r.Y + r.Height / 2;
         MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
