@@ -41,8 +41,8 @@ namespace CarParking
         private int stockMax = -1;
 
         /// <summary>
-        /// Key handed to sordList on each full load and each cached page; an empty string makes
-        /// sordList return without sorting.
+        /// Key handed to sortList on each full load and each cached page; an empty string makes
+        /// sortList return without sorting.
         /// </summary>
         private string sortProperty = string.Empty;
         /// <summary>
@@ -61,7 +61,7 @@ namespace CarParking
         /// </summary>
         private SortableBindingList<Materials> materialList;
         /// <summary>
-        /// Cache of every item in the category, used for paging, sorting and search. sordList, the
+        /// Cache of every item in the category, used for paging, sorting and search. sortList, the
         /// loaders, readLable and checkRfId lock on this list while they walk or rebuild it.
         /// </summary>
         private SortableBindingList<Materials> materialListAll;
@@ -118,8 +118,8 @@ namespace CarParking
         /// True after a search, so paging cuts pages from filterList instead of materialListAll.
         /// </summary>
         private bool m_search;
-        private bool m_stockMinAvalible;
-        private bool m_stockMaxAvalible;
+        private bool m_stockMinAvailable;
+        private bool m_stockMaxAvailable;
         private int stockState;
         /// <summary>
         /// Names of the five custom fields read from the SDK. The read leaves either five entries
@@ -193,7 +193,7 @@ namespace CarParking
         /// reply comes back through delCallBack into this method. A failure shows a message and
         /// stops the run, so later ids in the queue are not deleted.
         /// </summary>
-        private void delMaterialReslut(int result)
+        private void delMaterialResult(int result)
         {
             string info = "未知错误";
 
@@ -259,7 +259,7 @@ namespace CarParking
         /// returns 1 after sorting and 0 when it did nothing; the header click handler redraws the
         /// page only on 1.
         /// </summary>
-        public int sordList(string propname, SortOrder order)
+        public int sortList(string propname, SortOrder order)
         {
             // An empty key, a missing list or a list of zero or one item needs no sort.
             if (propname == string.Empty)
@@ -387,14 +387,14 @@ namespace CarParking
 
         /// <summary>
         /// SDK callback for delete replies. It starts a short-lived thread that Invokes
-        /// delMaterialReslut on the UI thread, so this callback returns 0 at once while the helper
+        /// delMaterialResult on the UI thread, so this callback returns 0 at once while the helper
         /// thread waits for the UI work, including any message box.
         /// </summary>
         private int delCallBack(int eventCode, int result, IntPtr pResult)
         {
             Thread t = new Thread(delegate ()
             {
-                dInvokeDelegateDel dInvoke = new dInvokeDelegateDel(delMaterialReslut);
+                dInvokeDelegateDel dInvoke = new dInvokeDelegateDel(delMaterialResult);
                 this.Invoke(dInvoke, new object[] { result });
             });
             t.Start();
@@ -510,7 +510,7 @@ namespace CarParking
                 }
                 if (materialListAll != null)
                 {
-                    // Same lock that sordList holds while it empties and refills the cache, so a
+                    // Same lock that sortList holds while it empties and refills the cache, so a
                     // read never lands in a half-built list.
                     lock(materialListAll)
                     {
@@ -591,7 +591,7 @@ namespace CarParking
         /// Calling it again would add a second set, so callers only call it when the names were
         /// first read. showColumn decides afterwards which of them to show.
         /// </summary>
-        private void addCustomeColumns()
+        private void addCustomColumns()
         {
             int i;
             int idx = dgvMaterialList.Columns["mark"].Index;
@@ -616,7 +616,7 @@ namespace CarParking
         /// </summary>
         private void FrmMaterial_Load(object sender, EventArgs e)
         {
-            // When callBack is null neither handler is registered, so delMaterialReslut and
+            // When callBack is null neither handler is registered, so delMaterialResult and
             // readLable are never reached.
             if (GlobalVarible.callBack != null)
             {
@@ -636,7 +636,7 @@ namespace CarParking
                 filterList = new SortableBindingList<Materials>();
             }
             lblInfo.Visible = false;
-            // Columns come only from the designer and from addCustomeColumns, bound through their
+            // Columns come only from the designer and from addCustomColumns, bound through their
             // DataPropertyName.
             dgvMaterialList.AutoGenerateColumns = false;
 
@@ -698,7 +698,7 @@ namespace CarParking
             // worked.
             if (customList.Count == 5)
             {
-                addCustomeColumns();
+                addCustomColumns();
             }
             // The saved visibility mask is applied whether or not the custom columns exist.
             showColumn();
@@ -1046,7 +1046,7 @@ namespace CarParking
                     // The full read is still running. If the cache already holds pageSize *
                     // (pageIndex + 1) items, for example 100 for the second page, the partial
                     // cache is sorted and the page is cut from it.
-                    sordList(sortProperty, sortOrder);
+                    sortList(sortProperty, sortOrder);
 
                     materialList.Clear();
                     i = m_pageSize * m_pageIndex;
@@ -1226,7 +1226,7 @@ namespace CarParking
                 Marshal.FreeHGlobal(pInfo);
                 if (customList.Count == 5)
                 {
-                    addCustomeColumns();
+                    addCustomColumns();
                     showColumn();
                 }
             }
@@ -1409,7 +1409,7 @@ namespace CarParking
                                 if (m_materialIndex >= m_materialCount)
                                 {
                                     m_allMaterialOk = true;
-                                    sordList(sortProperty, sortOrder);
+                                    sortList(sortProperty, sortOrder);
                                     m_materialIndex = 0;
 
                                     m_pageTotal = materialListAll.Count / m_pageSize;
@@ -1431,7 +1431,7 @@ namespace CarParking
                             m_allMaterialOk = true;
                             m_materialIndex = 0;
 
-                            sordList(sortProperty, sortOrder);
+                            sortList(sortProperty, sortOrder);
                             lock (materialListAll)
                             {
                                 m_pageTotal = materialListAll.Count / m_pageSize;
@@ -1677,7 +1677,7 @@ namespace CarParking
 
         /// <summary>
         /// Collects the ids of checked rows, limits the run to the first 20, asks for confirmation
-        /// and sends the first delete. delCallBack and delMaterialReslut send the rest one at a
+        /// and sends the first delete. delCallBack and delMaterialResult send the rest one at a
         /// time as each reply arrives.
         /// </summary>
         private void btnDel_Click_1(object sender, EventArgs e)
@@ -1971,7 +1971,7 @@ namespace CarParking
 
         /// <summary>
         /// For the four sortable columns it stores the sort key and the grid's current sort order,
-        /// re-sorts the whole cache with sordList, and redraws the current page only when a sort
+        /// re-sorts the whole cache with sortList, and redraws the current page only when a sort
         /// took place. For column 0 it recounts checked rows to set the buttons, since the header
         /// box may have just changed every row.
         /// </summary>
@@ -1988,10 +1988,10 @@ namespace CarParking
             if (dgvMaterialList.Columns[e.ColumnIndex].Name == "name")
             {
                 sortProperty = "name";
-                // The grid's SortOrder is read as it stands when this handler runs; sordList
+                // The grid's SortOrder is read as it stands when this handler runs; sortList
                 // applies that direction to the whole cache, so every page follows it.
                 sortOrder = dgvMaterialList.SortOrder;
-                if (sordList("name", dgvMaterialList.SortOrder) > 0)
+                if (sortList("name", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
@@ -2000,7 +2000,7 @@ namespace CarParking
             {
                 sortProperty = "Specification";
                 sortOrder = dgvMaterialList.SortOrder;
-                if (sordList("Specification", dgvMaterialList.SortOrder) > 0)
+                if (sortList("Specification", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
@@ -2009,7 +2009,7 @@ namespace CarParking
             {
                 sortProperty = "Barcode";
                 sortOrder = dgvMaterialList.SortOrder;
-                if (sordList("Barcode", dgvMaterialList.SortOrder) > 0)
+                if (sortList("Barcode", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
@@ -2018,7 +2018,7 @@ namespace CarParking
             {
                 sortProperty = "rfid";
                 sortOrder = dgvMaterialList.SortOrder;
-                if (sordList("rfid", dgvMaterialList.SortOrder) > 0)
+                if (sortList("rfid", dgvMaterialList.SortOrder) > 0)
                 {
                     updatePage();
                 }
@@ -2307,7 +2307,7 @@ namespace CarParking
             else
             {
                 objFrmTurnover = new FrmTurnover();
-                objFrmTurnover.materail = materialList[i];
+                objFrmTurnover.material = materialList[i];
                 objFrmTurnover.categoryIndex = m_categoryIndex;
                 (ParentForm as FrmMain).OpenForm(objFrmTurnover);
             }

@@ -68,7 +68,7 @@ namespace CarParking
                 else show &= ~(1u << i);
             }
             Mask = show;
-            GlobalVarible.sysConfig.WriteMateraiShow();
+            GlobalVarible.sysConfig.WriteMaterialShow();
             DialogResult = DialogResult.OK;
         }
     }

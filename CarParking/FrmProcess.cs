@@ -32,7 +32,7 @@ namespace CarParking
         /// Goods records parsed from fixed 474-byte blocks of the file and sent one by one in state
         /// 3.
         /// </summary>
-        private List<Bt31ClientSDK.BT31CLIENTSDK_MATERIAL> materailList;
+        private List<Bt31ClientSDK.BT31CLIENTSDK_MATERIAL> materialList;
 
         bool flagOk = false;
         /// <summary>
@@ -73,7 +73,7 @@ namespace CarParking
         /// Matches restoreResult so that eventSDK_CallBack can pass it to Control.Invoke with the
         /// result boxed in an object array.
         /// </summary>
-        delegate void dInvokeResote(int result);
+        delegate void dInvokeRestore(int result);
         /// <summary>
         /// Runs on the UI thread for every registered device event, whatever its event code, and
         /// decides what to do from m_state alone. A nonzero result other than 65 shows an error and
@@ -103,9 +103,9 @@ namespace CarParking
                         // Spreads the goods phase linearly from s1 up to a cap of 92. With s1 = 7
                         // and 100 goods, m_index = 9 gives 7 + 10 * 85 / 100 = 15 (integer
                         // division).
-                        progressBar1.Value = (s1 + (m_index + 1) * (92 - s1) / materailList.Count > 92) ? 92 : s1 + (m_index + 1) * (92 - s1) / materailList.Count;
+                        progressBar1.Value = (s1 + (m_index + 1) * (92 - s1) / materialList.Count > 92) ? 92 : s1 + (m_index + 1) * (92 - s1) / materialList.Count;
                         label1.Text = "正在还原 " + progressBar1.Value.ToString() + "%";
-                        if (m_index >= materailList.Count)
+                        if (m_index >= materialList.Count)
                         {
                             // The first goods remark goes out on the next timeout.
                             m_index = 0;
@@ -113,7 +113,7 @@ namespace CarParking
                         }
                         else
                         {
-                            int iRes = Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materailList[m_index]);
+                            int iRes = Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materialList[m_index]);
                             m_retry = 0;
                             if ((iRes == 0) || (iRes == 5))
                             {
@@ -247,7 +247,7 @@ namespace CarParking
                         m_state = 3;
                         m_timeout = 0;
                         // With no goods nothing is sent, and the timer moves on to the remarks.
-                        int iRes = m_index < materailList.Count ? Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materailList[m_index]) : 0;
+                        int iRes = m_index < materialList.Count ? Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materialList[m_index]) : 0;
                         if ((iRes == 0) || (iRes == 5))
                         {
                         }
@@ -312,9 +312,9 @@ namespace CarParking
                     int s1 = Math.Min(2 + (categoryList.Count >> 1), 92);
                     m_index++;
                     m_retry = 0;
-                    progressBar1.Value = (s1 + (m_index + 1) * (92 - s1) / materailList.Count > 92) ? 92 : s1 + (m_index + 1) * (92 - s1) / materailList.Count;
+                    progressBar1.Value = (s1 + (m_index + 1) * (92 - s1) / materialList.Count > 92) ? 92 : s1 + (m_index + 1) * (92 - s1) / materialList.Count;
                     label1.Text = "正在还原 " + progressBar1.Value.ToString() + "%";
-                    if (m_index >= materailList.Count)
+                    if (m_index >= materialList.Count)
                     {
                         m_index = 0;
                         m_state = 4;
@@ -349,7 +349,7 @@ namespace CarParking
                     }
                     else
                     {
-                        int iRes = Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materailList[m_index]);
+                        int iRes = Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materialList[m_index]);
 
                         if ((iRes == 0) || (iRes == 5))
                         {
@@ -517,7 +517,7 @@ namespace CarParking
         public int eventSDK_CallBack(int eventCode, int result, IntPtr pResult)
         {
             Console.WriteLine("事件 " + eventCode + ", result " + result);
-            dInvokeResote d1 = new dInvokeResote(restoreResult);
+            dInvokeRestore d1 = new dInvokeRestore(restoreResult);
             this.Invoke(d1, new object[] { result });
             return 0;
         }
@@ -560,7 +560,7 @@ namespace CarParking
             progressBar1.Value = 0;
             error = false;
             categoryList = new List<string>();
-            materailList = new List<Bt31ClientSDK.BT31CLIENTSDK_MATERIAL>();
+            materialList = new List<Bt31ClientSDK.BT31CLIENTSDK_MATERIAL>();
             materialCustom = new List<string>();
             billCustom = new List<string>();
 
@@ -681,7 +681,7 @@ namespace CarParking
                     {
                         material.mark[index] = byData[iPos + 223 + index];
                     }
-                    materailList.Add(material);
+                    materialList.Add(material);
                     // Advances by 474 bytes, the full block size, which equals the end of the mark
                     // field computed above.
                     iPos += 4 + 31 + 4 + 31 + 1 + 31 + 4 + (4 * 3) + (21 * 5) + 251;
@@ -908,11 +908,11 @@ namespace CarParking
                     if (m_retry < 5)
                     {
 
-                        if (m_index < materailList.Count)
+                        if (m_index < materialList.Count)
                         {
                             // Resends the same goods record; the device sees a repeat of the
                             // record it did not acknowledge.
-                            int iRes = Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materailList[m_index]);
+                            int iRes = Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materialList[m_index]);
                             if ((iRes == 0) || (iRes == 5))
                             {
 

@@ -12,7 +12,7 @@ namespace CarParking
 {
     public partial class FrmTurnover : Form
     {
-        public Materials materail;
+        public Materials material;
         public int categoryIndex = -1;
 
         private delegate void dInvokeResult(int result);
@@ -24,8 +24,8 @@ namespace CarParking
 
         private void FrmTurnover_Load(object sender, EventArgs e)
         {
-            lblMaterial.Text = materail.Name + "  " + materail.Specification;
-            lblCount.Text = "当前库存：" + materail.Num + " " + materail.Unit;
+            lblMaterial.Text = material.Name + "  " + material.Specification;
+            lblCount.Text = "当前库存：" + material.Num + " " + material.Unit;
             if (GlobalVarible.callBack != null)
                 GlobalVarible.callBack.RegCallFunction((int)CarParkingDefine.BT31CLIENTSDK_EVENT.BT31CLIENTSDK_EVENT_BESWITCH_VARIBLE_RESULT, turnoverCallBack);
         }
@@ -41,7 +41,7 @@ namespace CarParking
             int quantity = (int)numQuantity.Value;
             if (rbOut.Checked)
             {
-                if (quantity > materail.Num)
+                if (quantity > material.Num)
                 {
                     MessageBox.Show("出库数量不能大于当前库存！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
@@ -50,12 +50,12 @@ namespace CarParking
             }
             // The item is read again, so every other field goes back to the device unchanged.
             IntPtr pInfo = Marshal.AllocHGlobal(600);
-            int ret = Bt31ClientSDK.Bt31ClientSDK_GetMaterialById(materail.Id, pInfo);
+            int ret = Bt31ClientSDK.Bt31ClientSDK_GetMaterialById(material.Id, pInfo);
             if (ret == 0)
             {
                 Bt31ClientSDK.BT31CLIENTSDK_MATERIAL m = (Bt31ClientSDK.BT31CLIENTSDK_MATERIAL)Marshal.PtrToStructure(pInfo, typeof(Bt31ClientSDK.BT31CLIENTSDK_MATERIAL));
                 m.count += quantity;
-                ret = Bt31ClientSDK.Bt31ClientSDK_EditMaterial(materail.Id, m);
+                ret = Bt31ClientSDK.Bt31ClientSDK_EditMaterial(material.Id, m);
             }
             Marshal.FreeHGlobal(pInfo);
             if (ret != 0)

@@ -34,7 +34,7 @@ namespace CarParking
             this.label4 = new System.Windows.Forms.Label();
             this.label5 = new System.Windows.Forms.Label();
             this.btnOK = new System.Windows.Forms.Button();
-            this.btnCancle = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.txtSpec = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -101,15 +101,15 @@ namespace CarParking
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
-            // btnCancle
+            // btnCancel
             // 
-            this.btnCancle.Location = new System.Drawing.Point(352, 121);
-            this.btnCancle.Name = "btnCancle";
-            this.btnCancle.Size = new System.Drawing.Size(75, 25);
-            this.btnCancle.TabIndex = 22;
-            this.btnCancle.Text = "取消";
-            this.btnCancle.UseVisualStyleBackColor = true;
-            this.btnCancle.Click += new System.EventHandler(this.btnCancle_Click);
+            this.btnCancel.Location = new System.Drawing.Point(352, 121);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(75, 25);
+            this.btnCancel.TabIndex = 22;
+            this.btnCancel.Text = "取消";
+            this.btnCancel.UseVisualStyleBackColor = true;
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // comboBox1
             // 
@@ -262,7 +262,7 @@ namespace CarParking
             this.panel1.Controls.Add(this.txtMark);
             this.panel1.Controls.Add(this.label8);
             this.panel1.Controls.Add(this.btnOK);
-            this.panel1.Controls.Add(this.btnCancle);
+            this.panel1.Controls.Add(this.btnCancel);
             this.panel1.Location = new System.Drawing.Point(0, 290);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(662, 152);
@@ -327,7 +327,7 @@ namespace CarParking
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.Button btnOK;
-        private System.Windows.Forms.Button btnCancle;
+        private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.ComboBox comboBox1;
         private System.Windows.Forms.TextBox txtSpec;
         private System.Windows.Forms.Label label1;

@@ -5,7 +5,7 @@
  * named custom field, fills the controls from material, and registers addMaterialCallBack for the
  * result event. btnOK_Click validates the input, packs it into the fixed-size byte arrays of a
  * BT31CLIENTSDK_MATERIAL, calls Bt31ClientSDK_EditMaterial and disables the button. The callback
- * later hands the result code to addMaterialReslut on the UI thread, which closes the form or
+ * later hands the result code to addMaterialResult on the UI thread, which closes the form or
  * re-enables the button. A grey fore colour on txtUp or txtLow marks a placeholder and means no
  * limit, sent as -1, and FormClosing removes the callback registration.
  */
@@ -36,7 +36,7 @@ namespace CarParking
         /// 修改物品结果反馈
         /// </summary>
         /// <param name="result">返回码</param>
-        private void addMaterialReslut(int result)
+        private void addMaterialResult(int result)
         {
             // Result 0 means the edit succeeded; the window closes, and FormClosing then drops the
             // callback registration.
@@ -75,24 +75,24 @@ namespace CarParking
         /// <returns></returns>
         private int addMaterialCallBack(int eventCode, int result, IntPtr pResult)
         {
-            // The handler starts a new thread that calls Invoke, so addMaterialReslut runs on the
+            // The handler starts a new thread that calls Invoke, so addMaterialResult runs on the
             // UI thread, where message boxes and Close belong, while the handler itself returns 0
             // at once instead of waiting for the UI.
-            System.Threading.Thread meetingThread = new System.Threading.Thread(delegate()
+            System.Threading.Thread resultThread = new System.Threading.Thread(delegate()
             {
-                dInvokeAddMaterial DE = new dInvokeAddMaterial(addMaterialReslut);
+                dInvokeAddMaterial DE = new dInvokeAddMaterial(addMaterialResult);
                 this.Invoke(DE, result);
             });
-            meetingThread.Start();
+            resultThread.Start();
             return 0;
         }
         /// <summary>
-        /// Matches the signature of addMaterialReslut so it can be passed to Invoke with the result
+        /// Matches the signature of addMaterialResult so it can be passed to Invoke with the result
         /// code.
         /// </summary>
         private delegate void dInvokeAddMaterial(int result);
 
-        private void btnCancle_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             this.Close();
         }
@@ -503,7 +503,7 @@ namespace CarParking
             }
             int ret = 0;
             // A non-zero return is shown from sdkErrString with the button left enabled. Success
-            // disables the button until the callback result reaches addMaterialReslut, which
+            // disables the button until the callback result reaches addMaterialResult, which
             // re-enables it on failure.
             ret = SendMaterial(m);//修改物品
             if (ret != (int)CarParkingDefine.ECARPARKING_RESULT.ECARPARKING_SUCCESSED)

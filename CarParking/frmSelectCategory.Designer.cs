@@ -17,7 +17,7 @@ namespace CarParking
         {
             this.lstCategory = new System.Windows.Forms.CheckedListBox();
             this.btnOK = new System.Windows.Forms.Button();
-            this.btnCancle = new System.Windows.Forms.Button();
+            this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // lstCategory
@@ -37,23 +37,23 @@ namespace CarParking
             this.btnOK.Text = "确认";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
-            // btnCancle
+            // btnCancel
             // 
-            this.btnCancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancle.Location = new System.Drawing.Point(175, 305);
-            this.btnCancle.Name = "btnCancle";
-            this.btnCancle.Size = new System.Drawing.Size(90, 30);
-            this.btnCancle.TabIndex = 2;
-            this.btnCancle.Text = "取消";
+            this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.btnCancel.Location = new System.Drawing.Point(175, 305);
+            this.btnCancel.Name = "btnCancel";
+            this.btnCancel.Size = new System.Drawing.Size(90, 30);
+            this.btnCancel.TabIndex = 2;
+            this.btnCancel.Text = "取消";
             // 
             // frmSelectCategory
             // 
             this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancle;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(324, 350);
             this.Controls.Add(this.lstCategory);
             this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.btnCancle);
+            this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -66,6 +66,6 @@ namespace CarParking
 
         private System.Windows.Forms.CheckedListBox lstCategory;
         private System.Windows.Forms.Button btnOK;
-        private System.Windows.Forms.Button btnCancle;
+        private System.Windows.Forms.Button btnCancel;
     }
 }

@@ -322,7 +322,7 @@ namespace DataEntity
         /// Saves the current four property values in the comma-separated order InitParam parses;
         /// right after defaults this writes 8423,8423,8423,8423, since 0x20e7 is 8423.
         /// </summary>
-        public void WriteMateraiShow()
+        public void WriteMaterialShow()
         {
             WriteIniString(IniParam_Session, InitParm_MaterialShow, MaterialShow0 + "," + MaterialShow1 +
                 "," + MaterialShow2 + "," + MaterialShow3);

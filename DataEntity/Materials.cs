@@ -17,7 +17,7 @@ namespace DataEntity
         private string _strRfId;            //十六进制字符串RFID
         private UInt32 _categoryMask;            //类别掩码
         private string _barCode;            //条形码
-        private string _uint;               //单位
+        private string _unit;               //单位
         private Int32 _markLen;               //容器长度
         private string _mark;               //附加信息
         private string _specification;      //规格型号
@@ -127,12 +127,12 @@ namespace DataEntity
         }
 
         /// <summary>
-        /// Unit is backed by the field named _uint, which holds text rather than a number.
+        /// Unit is backed by the field named _unit, which holds text rather than a number.
         /// </summary>
         public string Unit
         {
-            get { return _uint; }
-            set { _uint = value; }
+            get { return _unit; }
+            set { _unit = value; }
         }
 
         /// <summary>

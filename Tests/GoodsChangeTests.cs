@@ -162,7 +162,7 @@ public class GoodsChangeTests
         saved.InitParam();
         Assert.Equal(before & ~1u, saved.MaterialShow0);
         GlobalVarible.sysConfig.MaterialShow0 = before;
-        GlobalVarible.sysConfig.WriteMateraiShow();
+        GlobalVarible.sysConfig.WriteMaterialShow();
         f.Close();
     }
 }

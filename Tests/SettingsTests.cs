@@ -22,7 +22,7 @@ public class SettingsTests
         Assert.Equal(0x20e7u, first.MaterialShow2);
         Assert.True(File.Exists(Path.Combine("Config", "a.ini")));
         first.MaterialShow1 = 5;
-        first.WriteMateraiShow();
+        first.WriteMaterialShow();
         first.WriteStock("2");
         first.WriteCom("COM3");
         first.CallMode = 1;
