@@ -228,9 +228,9 @@ namespace CarParking
                 // Codes from 40 upward are looked up in the device table after subtracting 40, so
                 // 43 reads devErrString[3]. Lower codes index sdkErrString, and an index past
                 // either table keeps the default text.
-                if (result >= 40)
+                if (result >= sdkEvent.EVENT_SDK_ERR)
                 {
-                    result -= 40;
+                    result -= sdkEvent.EVENT_SDK_ERR;
                     if (result < sdkError.devErrString.Length)
                     {
                         info = sdkError.devErrString[result];

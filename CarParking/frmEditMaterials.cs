@@ -54,9 +54,9 @@ namespace CarParking
                 // Codes of 40 and above are looked up in devErrString after subtracting 40, and
                 // lower codes in sdkErrString; for example, 43 maps to devErrString[3]. A code
                 // past the end of either table keeps the fallback text.
-                if (result >= 40)//逻辑控制器返回错误
+                if (result >= sdkEvent.EVENT_SDK_ERR)//逻辑控制器返回错误
                 {
-                    result -= 40;
+                    result -= sdkEvent.EVENT_SDK_ERR;
                     if (result < sdkError.devErrString.Length)
                         errorString = sdkError.devErrString[result];
                 }
