@@ -394,8 +394,7 @@ namespace CarParking
         {
             Thread t = new Thread(delegate ()
             {
-                dInvokeDelegateDel dInvoke = new dInvokeDelegateDel(delMaterialResult);
-                this.Invoke(dInvoke, new object[] { result });
+                this.Invoke(new dInvokeDelegateDel(delMaterialResult), result);
             });
             t.Start();
             return 0;
@@ -900,7 +899,7 @@ namespace CarParking
                 // unit empty.
                 if (m.unit < GlobalVarible.unitList.Count)
                 {
-                    dm.Unit = GlobalVarible.unitList[(int)m.unit];
+                    dm.Unit = GlobalVarible.unitList[m.unit];
                 }
                 // Only the first match in each list is replaced. The tag fields are copied from
                 // the cache entry last, so they override those taken from the page entry.
@@ -1177,7 +1176,7 @@ namespace CarParking
             }
             catch(Exception e)
             {
-                Console.Write(e.Message.ToString());
+                Console.Write(e.Message);
             }
         }
 
@@ -1383,7 +1382,7 @@ namespace CarParking
                             dm.Unit = "";
                             if(m.unit < GlobalVarible.unitList.Count)
                             {
-                                dm.Unit = GlobalVarible.unitList[(int)m.unit];
+                                dm.Unit = GlobalVarible.unitList[m.unit];
                             }
 
                             
@@ -1599,7 +1598,7 @@ namespace CarParking
                         dm.Unit = "";
                         if (m.unit < GlobalVarible.unitList.Count)
                         {
-                            dm.Unit = GlobalVarible.unitList[(int)m.unit];
+                            dm.Unit = GlobalVarible.unitList[m.unit];
                         }
                         materialList.Add(dm);
 
@@ -1799,7 +1798,6 @@ namespace CarParking
         {
             int i;
             int j = 0;
-            bool btnShow;
             if (e.ColumnIndex == 2)
             {
                 i = e.RowIndex;
@@ -1833,19 +1831,16 @@ namespace CarParking
                     string selected = dgvMaterialList.Rows[e.RowIndex].Cells[0].Value.ToString();
                     if (selected == "False")
                     {
-                        btnShow = true;
-                        dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = btnShow;
+                        dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = true;
                     }
                     else
                     {
-                        btnShow = false;
-                        dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = btnShow;
+                        dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = false;
                     }
                 }
                 else
                 {
-                    btnShow = true;
-                    dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = btnShow;
+                    dgvMaterialList.Rows[e.RowIndex].Cells[0].Value = true;
                 }
                 j = 0;
                 for(i = 0; i < dgvMaterialList.Rows.Count; i++)

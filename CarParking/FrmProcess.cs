@@ -382,10 +382,9 @@ namespace CarParking
                 else if (m_state == 4)
                 {
                     // The goods-remark phase occupies 93 to 97 percent, one step per remark.
-                    const int n2 = 92;
                     m_index++;
                     m_retry = 0;
-                    progressBar1.Value = n2 + m_index;
+                    progressBar1.Value = 92 + m_index;
                     label1.Text = "正在还原 " + progressBar1.Value.ToString() + "%";
 
                     // The fixed count 5 matches the five goods remarks that FrmProcess_Load reads
@@ -458,10 +457,9 @@ namespace CarParking
                 {
                     // The bill-remark phase starts from 97 percent and adds one per acknowledged
                     // remark: 98, then 99.
-                    const int n2 = 97;
                     m_index++;
                     m_retry = 0;
-                    progressBar1.Value = n2 + m_index;
+                    progressBar1.Value = 97 + m_index;
                     label1.Text = "正在还原 " + progressBar1.Value.ToString() + "%";
 
                     // The fixed count 3 matches the three bill remarks read into billCustom. Once
@@ -517,8 +515,7 @@ namespace CarParking
         public int eventSDK_CallBack(int eventCode, int result, IntPtr pResult)
         {
             Console.WriteLine("事件 " + eventCode + ", result " + result);
-            dInvokeRestore d1 = new dInvokeRestore(restoreResult);
-            this.Invoke(d1, new object[] { result });
+            this.Invoke(new dInvokeRestore(restoreResult), result);
             return 0;
         }
 
@@ -652,9 +649,9 @@ namespace CarParking
                     material.lableId = (UInt32)((byData[iPos + 102] << 24) + (byData[iPos + 103] << 16) + (byData[iPos + 104] << 8) + (byData[iPos + 105] << 0));
                     // The count fields are signed. A high byte of 0x80 or more yields a negative
                     // value, so FF FF FF FF decodes to -1.
-                    material.count = (Int32)((byData[iPos + 106] << 24) + (byData[iPos + 107] << 16) + (byData[iPos + 108] << 8) + (byData[iPos + 109] << 0));
-                    material.countMax = (Int32)((byData[iPos + 110] << 24) + (byData[iPos + 111] << 16) + (byData[iPos + 112] << 8) + (byData[iPos + 113] << 0));
-                    material.countMin = (Int32)((byData[iPos + 114] << 24) + (byData[iPos + 115] << 16) + (byData[iPos + 116] << 8) + (byData[iPos + 117] << 0));
+                    material.count = ((byData[iPos + 106] << 24) + (byData[iPos + 107] << 16) + (byData[iPos + 108] << 8) + (byData[iPos + 109] << 0));
+                    material.countMax = ((byData[iPos + 110] << 24) + (byData[iPos + 111] << 16) + (byData[iPos + 112] << 8) + (byData[iPos + 113] << 0));
+                    material.countMin = ((byData[iPos + 114] << 24) + (byData[iPos + 115] << 16) + (byData[iPos + 116] << 8) + (byData[iPos + 117] << 0));
                     // The five custom fields are consecutive 21-byte slots from offset 118 to 222,
                     // followed by the 251-byte mark from 223 to 473.
                     for (int index = 0; index < 21; index++)
@@ -722,7 +719,7 @@ namespace CarParking
             {
                 // Catches missing files, read failures and reads past the end of a short file
                 // alike, and shows the exception message.
-                MessageBox.Show("读取文件出错:" + ex.Message.ToString() + "!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("读取文件出错:" + ex.Message + "!", "错误", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 if (fs != null)
                 {
                     fs.Flush();

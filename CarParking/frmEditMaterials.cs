@@ -80,8 +80,7 @@ namespace CarParking
             // at once instead of waiting for the UI.
             System.Threading.Thread resultThread = new System.Threading.Thread(delegate()
             {
-                dInvokeAddMaterial DE = new dInvokeAddMaterial(addMaterialResult);
-                this.Invoke(DE, result);
+                this.Invoke(new dInvokeAddMaterial(addMaterialResult), result);
             });
             resultThread.Start();
             return 0;

@@ -526,20 +526,10 @@ namespace DataEntity
                             string configLine = line;
                             if (line.Contains(";"))
                             {
-                                string[] lineComments = line.Split(';');
-                                if (lineComments.Length > 1)
-                                {
-                                    string cmt = lineComments[1].Trim();
-                                }
-                                configLine = lineComments[0];
+                                configLine = line.Split(';')[0];
                             }
                             string[] keyValues = configLine.Split('=');
                             string cKey = keyValues[0];
-                            string cValue = "";
-                            if (keyValues.Length > 1)
-                            {
-                                cValue = keyValues[1];
-                            }
                             // A matching key keeps its position. If the key appears several times,
                             // every occurrence is replaced, and its old comment is swapped for the
                             // new one or dropped when comment is empty.
@@ -587,20 +577,10 @@ namespace DataEntity
                             string configLine = line;
                             if (line.Contains(";"))
                             {
-                                string[] lineComments = line.Split(';');
-                                if (lineComments.Length > 1)
-                                {
-                                    string cmt = lineComments[1].Trim();
-                                }
-                                configLine = lineComments[0];
+                                configLine = line.Split(';')[0];
                             }
                             string[] keyValues = configLine.Split('=');
                             string cKey = keyValues[0];
-                            string cValue = "";
-                            if (keyValues.Length > 1)
-                            {
-                                cValue = keyValues[1];
-                            }
                             if (key.ToLower().Trim() == cKey.ToLower().Trim())
                             {
                                 //存在则写入
