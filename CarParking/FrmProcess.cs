@@ -85,6 +85,8 @@ namespace CarParking
         /// </summary>
         private void restoreResult(int result)
         {
+            // Every answer restarts the watchdog count, so the next item gets a full 30 ticks
+            // before a resend.
             m_timeout = 0;
             if (result != 0)
             {
@@ -200,9 +202,6 @@ namespace CarParking
                     m_state = 2;
                     m_index = 0;
                     m_retry = 0;
-                    // Restarts the watchdog count so the first category gets a full 30 ticks
-                    // before a resend.
-                    m_timeout = 0;
                     // With no categories nothing is sent, and the timer moves on to the goods.
                     int iRes = m_index < categoryList.Count ? Bt31ClientSDK.Bt31ClientSDK_AddCategory(categoryList[m_index]) : 0;
                     if ((iRes == 0) || (iRes == 5))
@@ -245,7 +244,6 @@ namespace CarParking
                     {
                         m_index = 0;
                         m_state = 3;
-                        m_timeout = 0;
                         // With no goods nothing is sent, and the timer moves on to the remarks.
                         int iRes = m_index < materialList.Count ? Bt31ClientSDK.Bt31ClientSDK_AddMaterial(materialList[m_index]) : 0;
                         if ((iRes == 0) || (iRes == 5))
