@@ -114,8 +114,11 @@ public class RestoreTests
         for (int i = 0; i < 3; i++) f.eventSDK_CallBack(sdkEvent.EVENT_SET_BILL_CUSTOMS, 0, IntPtr.Zero);
         Assert.Equal("还原成功", Ui.Get<Label>(f, "label1").Text);
         f.Close();
+        Assert.Empty(Ui.Messages);
 
-        // Without goods nothing is sent after the last category.
+        // Without goods nothing is sent after the last category. The device first answers the
+        // sends above, so that none of those answers reaches the next form.
+        Device.Reset();
         f = RestoreAnsweredHere(Backup(new[] { "五金" }, new string[0]));
         f.eventSDK_CallBack(sdkEvent.EVENT_PROC_STATE, 0, IntPtr.Zero);
         f.eventSDK_CallBack(sdkEvent.EVENT_ADD_CATEGORY, 0, IntPtr.Zero);
